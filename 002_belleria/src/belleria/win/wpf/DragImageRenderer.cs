@@ -1,0 +1,110 @@
+using std;
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+
+
+namespace belleria.win.wpf
+{
+/// <summary>
+/// Builds the board view's drag image and a faded copy of it.
+/// </summary>
+class DragImageRenderer : UserControl
+{
+ Bitmap mDragImageBitmap;
+
+ Bitmap mTransparentBitmap;
+
+ unsafe FWPFBoardView* mBoardView;
+
+ Canvas mBoardviewCanvas;
+
+ int mDesiredWidth;
+
+ int mDesiredHeight;
+
+ double mScaleFactor;
+
+ double mDpi;
+
+ double mOpacity;
+
+ ValueType mActiveRect;
+
+ public unsafe DragImageRenderer (FWPFBoardView* boardView, double scaleFactor, double opacity)
+  {
+   this.mBoardView = boardView;
+   this.mScaleFactor = scaleFactor;
+   this.mOpacity = opacity;
+   // The desired size starts at zero. A Bitmap with a zero width or height throws, so
+   // MakeTransparent needs positive values.
+   this.mDesiredWidth = 0;
+   this.mDesiredHeight = 0;
+   this.mDpi = FDCoreUtils.FDGetParamDpi(FDCoreUtils.FDDpiSteps.eDpiDayStart);
+   this.mDragImageBitmap = null;
+   this.mTransparentBitmap = null;
+   DialogImp* dialogImp = NativeMethods.DialogImp_impl((View*)mBoardView);
+   // The content root is read at byte offset 16 of the dialog implementation.
+   FrameworkElement contentRoot = NativeMethods.GetContentRoot((ContentRootRef*)((byte*)dialogImp + 16));
+   // Without a content root or an element named "boardView", the canvas stays null.
+   this.mBoardviewCanvas = (contentRoot != null) ? (contentRoot.FindName ("boardView") as Canvas) : null;
+   mActiveRect = NativeMethods.GetDragRect(mBoardView);
+   GC.KeepAlive(this);
+  }
+
+ public Bitmap DragImageBitmap
+  { get { return this.mDragImageBitmap; } }
+
+ public Bitmap TransparentBitmap
+  { get { return this.mTransparentBitmap; } }
+
+ public void MakeTransparent ()
+  {
+   // Does nothing until a drag bitmap exists.
+   if (mDragImageBitmap != null)
+    {
+     Bitmap newBitmap = new Bitmap(mDesiredWidth, mDesiredHeight);
+     mTransparentBitmap = newBitmap;
+     Graphics graphics = Graphics.FromImage(newBitmap);
+     ColorMatrix colormat = new ColorMatrix();
+     // Matrix33 scales only alpha. Opacity 0.5 turns alpha 255 into about 128, and the colour
+     // channels are left as they are.
+     colormat.Matrix33 = (float)(mOpacity);
+     ImageAttributes imageAttributes = new ImageAttributes();
+     imageAttributes.SetColorMatrix (colormat, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
+     int calc = mDesiredHeight;
+     int value = calc;
+     int value0 = (int)(mDesiredWidth);
+     Rectangle rectangle1 = new Rectangle(0, 0, (int)(mDesiredWidth), (int)(calc));
+     // Source and destination have the same size, so the top-left region is copied without
+     // scaling.
+     graphics.DrawImage (mDragImageBitmap, rectangle1, 0, 0, value0, value, GraphicsUnit.Pixel, imageAttributes);
+    }
+  }
+
+ /// <summary>
+ /// Encodes the original drag bitmap, not the faded copy. Throws when no drag bitmap has been set.
+ /// </summary>
+ public BitmapImage ConvertBitmapToBitmapImage ()
+  {
+   BitmapImage bitmapImage;
+   MemoryStream memoryStream = new MemoryStream();
+   Bitmap value = mDragImageBitmap;
+   ImageFormat bmp = ImageFormat.Bmp;
+   value.Save (memoryStream, bmp);
+   bitmapImage = new BitmapImage();
+   bitmapImage.BeginInit();
+   // Rewind after saving, or the decoder would start reading at the end of the stream.
+   memoryStream.Seek (0L, SeekOrigin.Begin);
+   bitmapImage.StreamSource = memoryStream;
+   bitmapImage.EndInit();
+   return bitmapImage;
+  }
+};
+}
