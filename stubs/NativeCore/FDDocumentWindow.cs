@@ -1,0 +1,99 @@
+// Stand-in for the program's native editor engine (the C++ core, not in this tree): the
+// document window, holding the open script's text in an editable text box and the main frame's
+// commands that open this program's dialogs. See README.md, "Stand-ins".
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Win32;
+
+public class FDDocumentWindow : Window
+{
+    /// <summary>
+    /// The main frame's commands, by menu title. Each one calls the owner class of its dialog.
+    /// </summary>
+    public static readonly List<KeyValuePair<string, Action<FDDocumentWindow>>> Commands = new List<KeyValuePair<string, Action<FDDocumentWindow>>>
+    {
+        new KeyValuePair<string, Action<FDDocumentWindow>>("Save", window => window.Save()),
+    };
+
+    /// <summary>
+    /// The document window last activated; the dialogs act on its script.
+    /// </summary>
+    public static FDDocumentWindow Active { get; private set; }
+
+    public FDScript Script { get; private set; }
+
+    private readonly TextBox mTextBox;
+
+    public FDDocumentWindow(FDScript script)
+    {
+        Script = script;
+        Width = 800;
+        Height = 700;
+        UpdateTitle();
+
+        var menu = new Menu();
+        DockPanel.SetDock(menu, Dock.Top);
+        foreach (var command in Commands)
+        {
+            var item = new MenuItem { Header = command.Key };
+            Action<FDDocumentWindow> action = command.Value;
+            item.Click += (sender, args) => action(this);
+            menu.Items.Add(item);
+        }
+
+        mTextBox = new TextBox
+        {
+            AcceptsReturn = true,
+            AcceptsTab = true,
+            TextWrapping = TextWrapping.Wrap,
+            VerticalScrollBarVisibility = ScrollBarVisibility.Auto,
+            FontFamily = new System.Windows.Media.FontFamily("Courier New"),
+            Text = script.Text
+        };
+        mTextBox.TextChanged += (sender, args) => Script.Text = mTextBox.Text;
+
+        var panel = new DockPanel();
+        panel.Children.Add(menu);
+        panel.Children.Add(mTextBox);
+        Content = panel;
+
+        Activated += (sender, args) => Active = this;
+        Closed += (sender, args) => { if (Active == this) Active = null; };
+        Active = this;
+    }
+
+    /// <summary>
+    /// Opens a window for the script and shows it.
+    /// </summary>
+    public static FDDocumentWindow Show(FDScript script)
+    {
+        var window = new FDDocumentWindow(script);
+        window.Show();
+        window.Activate();
+        return window;
+    }
+
+    /// <summary>
+    /// Writes the text to the script's file; an untitled script asks for one first.
+    /// </summary>
+    public void Save()
+    {
+        if (Script.FilePath == null)
+        {
+            var dialog = new SaveFileDialog { Filter = "Script (*.txt)|*.txt|All files (*.*)|*.*" };
+            if (dialog.ShowDialog(this) != true)
+                return;
+            Script.FilePath = dialog.FileName;
+            UpdateTitle();
+        }
+        Script.Save();
+    }
+
+    private void UpdateTitle()
+    {
+        Title = Script.FilePath == null ? "Untitled" : Path.GetFileName(Script.FilePath);
+    }
+}

@@ -1,0 +1,184 @@
+// Stand-in for the program's native editor engine (the C++ core, not in this tree): the open
+// script, kept as plain text, one paragraph a line. See README.md, "Stand-ins".
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+/// <summary>
+/// One scene of the script: from its heading up to the next heading.
+/// </summary>
+public class FDScene
+{
+    public int Number;
+    public string Heading;
+    public string Text;
+    public int Page;
+    /// <summary>
+    /// Lines from the heading up to the next heading.
+    /// </summary>
+    public int Length;
+    public List<string> Characters = new List<string>();
+    public List<string> SpeakingCharacters = new List<string>();
+}
+
+public enum FDParagraphType
+{
+    Action,
+    SceneHeading,
+    Character,
+    Dialogue
+}
+
+/// <summary>
+/// The open script. Scenes, characters and counts are computed from the text each time it is set.
+/// </summary>
+public class FDScript
+{
+    public const int kLinesPerPage = 55;
+
+    private static readonly string[] kHeadingPrefixes = { "INT./EXT.", "INT.", "EXT." };
+
+    private string mText = "";
+
+    public string FilePath;
+    public List<FDScene> Scenes { get; private set; } = new List<FDScene>();
+    public List<string> Characters { get; private set; } = new List<string>();
+    public List<FDParagraphType> ParagraphTypes { get; private set; } = new List<FDParagraphType>();
+    public int WordCount { get; private set; }
+    public int PageCount { get; private set; }
+
+    /// <summary>
+    /// Raised after the text changed and everything computed from it was updated.
+    /// </summary>
+    public event Action Changed;
+
+    public string Text
+    {
+        get { return mText; }
+        set
+        {
+            mText = value ?? "";
+            Parse();
+            Changed?.Invoke();
+        }
+    }
+
+    public static FDScript Open(string path)
+    {
+        return new FDScript { FilePath = path, Text = File.ReadAllText(path) };
+    }
+
+    public void Save()
+    {
+        File.WriteAllText(FilePath, mText);
+    }
+
+    public static bool IsSceneHeading(string line)
+    {
+        string trimmed = line.Trim();
+        return kHeadingPrefixes.Any(prefix => trimmed.StartsWith(prefix, StringComparison.Ordinal));
+    }
+
+    /// <summary>
+    /// A line with letters, all of them capitals. A cue's extension, as in "ANNA (V.O.)", is not
+    /// part of the name.
+    /// </summary>
+    public static bool IsAllCapitals(string line)
+    {
+        return line.Any(char.IsLetter) && !line.Any(char.IsLower);
+    }
+
+    public static string CharacterName(string cue)
+    {
+        int extension = cue.IndexOf('(');
+        return (extension >= 0 ? cue.Substring(0, extension) : cue).Trim();
+    }
+
+    private void Parse()
+    {
+        string[] lines = mText.Replace("\r\n", "\n").Split('\n');
+        var types = new List<FDParagraphType>();
+        var scenes = new List<FDScene>();
+        var characters = new List<string>();
+        FDScene scene = null;
+        var sceneLines = new List<string>();
+        bool inDialogue = false;
+
+        for (int i = 0; i < lines.Length; i++)
+        {
+            string line = lines[i];
+            FDParagraphType type;
+            if (line.Trim().Length == 0)
+            {
+                inDialogue = false;
+                type = FDParagraphType.Action;
+            }
+            else if (IsSceneHeading(line))
+            {
+                inDialogue = false;
+                type = FDParagraphType.SceneHeading;
+            }
+            else if (inDialogue)
+            {
+                type = FDParagraphType.Dialogue;
+            }
+            else if (IsAllCapitals(line) && i + 1 < lines.Length && lines[i + 1].Trim().Length > 0)
+            {
+                inDialogue = true;
+                type = FDParagraphType.Character;
+            }
+            else
+            {
+                type = FDParagraphType.Action;
+            }
+            types.Add(type);
+
+            if (type == FDParagraphType.SceneHeading)
+            {
+                FinishScene(scene, sceneLines);
+                scene = new FDScene { Number = scenes.Count + 1, Heading = line.Trim(), Page = i / kLinesPerPage + 1 };
+                scenes.Add(scene);
+                sceneLines.Clear();
+                continue;
+            }
+            if (type == FDParagraphType.Character)
+            {
+                string name = CharacterName(line);
+                if (!characters.Contains(name))
+                    characters.Add(name);
+                if (scene != null && !scene.SpeakingCharacters.Contains(name))
+                    scene.SpeakingCharacters.Add(name);
+            }
+            if (scene != null)
+                sceneLines.Add(line);
+        }
+        FinishScene(scene, sceneLines);
+
+        // A character counts in a scene where it speaks or where the scene's text names it.
+        foreach (FDScene each in scenes)
+        {
+            each.Characters = characters.Where(name => each.SpeakingCharacters.Contains(name)
+                || each.Text.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+        }
+
+        ParagraphTypes = types;
+        Scenes = scenes;
+        Characters = characters;
+        WordCount = CountWords(mText);
+        PageCount = mText.Length == 0 ? 0 : (lines.Length + kLinesPerPage - 1) / kLinesPerPage;
+    }
+
+    private static void FinishScene(FDScene scene, List<string> sceneLines)
+    {
+        if (scene == null)
+            return;
+        scene.Text = string.Join("\n", sceneLines).Trim('\n');
+        scene.Length = sceneLines.Count + 1;
+    }
+
+    public static int CountWords(string text)
+    {
+        return text.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+    }
+}
