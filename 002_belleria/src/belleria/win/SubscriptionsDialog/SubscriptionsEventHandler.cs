@@ -12,6 +12,8 @@ partial class SubscriptionsEventHandler
  public SubscriptionsEventHandler (SubscriptionOptions dlgUI)
   {
    mXaml = dlgUI;
+   mXaml.YearlySub.IsChecked = true;
+   SelectPlan (mPlan);
   }
 
  /// <summary>
@@ -28,6 +30,11 @@ partial class SubscriptionsEventHandler
 
  public void OnClickedSubscribe (object sender, System.Windows.RoutedEventArgs args)
   {
+   belleria.win.wpf.MessageBox.Show (Subscribe (mPlan), "Subscribe", belleria.win.wpf.MessageBox.kOK);
+   if (FDPurchaseService.IsSubscribed)
+    {
+     mXaml.Close ();
+    }
   }
 
  /// <summary>
