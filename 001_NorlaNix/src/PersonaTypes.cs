@@ -70,10 +70,22 @@ namespace NorlaNix
     }
 
     /// <summary>
-    /// Receives the questionnaire's answers when it closes.
+    /// Receives the questionnaire's answers when it closes. It carries the dialog's title, its
+    /// window name and the handle of the window that owns it.
     /// </summary>
-    public interface PersonaEventHandler
+    public abstract class PersonaEventHandler
     {
-        void CloseDialog(Persona persona);
+        public string DialogTitle { get; }
+        public string DialogName { get; }
+        public System.IntPtr OwnerWindow { get; }
+
+        protected PersonaEventHandler(string dialogTitle, string dialogName, System.IntPtr ownerWindow)
+        {
+            DialogTitle = dialogTitle;
+            DialogName = dialogName;
+            OwnerWindow = ownerWindow;
+        }
+
+        public abstract void CloseDialog(Persona persona);
     }
 }

@@ -13,10 +13,14 @@ namespace belleria
         [STAThread]
         public static unsafe void Main()
         {
-            var application = new Application { ShutdownMode = ShutdownMode.OnLastWindowClose };
+            // The start's dialogs close before any document window opens, so the program may end
+            // with its last window only once they are done.
+            var application = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
             application.Startup += (sender, args) =>
             {
+                GetMoreOutOfFDDialog.ShowIfUnanswered();
                 OnLaunchDialog.ShowOnLaunch(OnLaunchDialog.Create());
+                application.ShutdownMode = ShutdownMode.OnLastWindowClose;
                 // Closing the launch window with nothing opened from it ends the program.
                 if (application.Windows.Count == 0)
                     application.Shutdown();

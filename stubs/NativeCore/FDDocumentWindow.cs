@@ -16,6 +16,7 @@ public class FDDocumentWindow : Window
     public static readonly List<KeyValuePair<string, Action<FDDocumentWindow>>> Commands = new List<KeyValuePair<string, Action<FDDocumentWindow>>>
     {
         new KeyValuePair<string, Action<FDDocumentWindow>>("Save", window => window.Save()),
+        new KeyValuePair<string, Action<FDDocumentWindow>>("New from Template", window => belleria.win.wpf.TemplateChooserDialog.Show()),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Subscription", window => belleria.win.wpf.SubscribeAlertDialog.Show()),
     };
 

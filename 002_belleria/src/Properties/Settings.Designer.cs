@@ -42,5 +42,128 @@ namespace belleria.Properties {
                 this["LaunchWithLastOpenFiles"] = value;
             }
         }
+        
+        /// <summary>
+        ///   Whether the consent dialog was answered; it shows at the start until it is.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool ConsentAnswered {
+            get {
+                return ((bool)(this["ConsentAnswered"]));
+            }
+            set {
+                this["ConsentAnswered"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool ConsentAccepted {
+            get {
+                return ((bool)(this["ConsentAccepted"]));
+            }
+            set {
+                this["ConsentAccepted"] = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Web addresses the program opens; they point at this machine.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/terms")]
+        public string TermsOfServiceUrl {
+            get {
+                return ((string)(this["TermsOfServiceUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/privacy")]
+        public string PrivacyPolicyUrl {
+            get {
+                return ((string)(this["PrivacyPolicyUrl"]));
+            }
+        }
+        
+        /// <summary>
+        ///   The address under which What's New's learn-more pages stand.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/help/")]
+        public string LearnMoreUrl {
+            get {
+                return ((string)(this["LearnMoreUrl"]));
+            }
+        }
+        
+        /// <summary>
+        ///   The questionnaire's answers: theme, script format, feedback choice and starting option.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string PersonaTheme {
+            get {
+                return ((string)(this["PersonaTheme"]));
+            }
+            set {
+                this["PersonaTheme"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string PersonaFormat {
+            get {
+                return ((string)(this["PersonaFormat"]));
+            }
+            set {
+                this["PersonaFormat"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool FeedbackOptIn {
+            get {
+                return ((bool)(this["FeedbackOptIn"]));
+            }
+            set {
+                this["FeedbackOptIn"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string PersonaStart {
+            get {
+                return ((string)(this["PersonaStart"]));
+            }
+            set {
+                this["PersonaStart"] = value;
+            }
+        }
+        
+        /// <summary>
+        ///   The address the launch window's Resources button opens.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/resources")]
+        public string ResourcesUrl {
+            get {
+                return ((string)(this["ResourcesUrl"]));
+            }
+        }
     }
 }

@@ -85,6 +85,9 @@ namespace belleria.win.onLaunchDialog
             mXaml.newScriptButton.Click += OnClickedNewScript;
             mXaml.browseButton.Click += OnClickedBrowse;
             mXaml.lstRecentFiles.MouseDoubleClick += OnDoubleClickRecentFile;
+            mXaml.whatsNewButton.Click += OnClickedWhatsNew;
+            mXaml.quickStartButton.Click += (sender, args) => FWPFPersonaQsController.Show();
+            mXaml.resourcesButton.Click += (sender, args) => WebViewWindowController.Show(Properties.Settings.Default.ResourcesUrl, true);
         }
 
         private void FillRecentFiles()
@@ -98,6 +101,11 @@ namespace belleria.win.onLaunchDialog
         {
             Properties.Settings.Default.LaunchWithLastOpenFiles = mXaml.launchWithLastOpenFilesCheckBox.IsChecked == true;
             Properties.Settings.Default.Save();
+        }
+
+        private unsafe void OnClickedWhatsNew(object sender, RoutedEventArgs args)
+        {
+            WhatsNewDialog.Show(mOwner);
         }
 
         private void OnClickedNewScript(object sender, RoutedEventArgs args)

@@ -16,7 +16,7 @@ namespace belleria.win.wpf
 		public EventHandler<CoreWebView2NavigationCompletedEventArgs> mNavCompletedHandler;
 		public EventHandler<CoreWebView2NavigationStartingEventArgs> mNavStartingHandler;
 		public CancelEventHandler mWindowClosingEventHandler;
-		public EventHandler mWindowClosedEventHandler;
+		public System.EventHandler mWindowClosedEventHandler;
 		public EventHandler<CoreWebView2WebResourceRequestedEventArgs> mWebResourceRequestedHandler;
 		public EventHandler<CoreWebView2WebResourceResponseReceivedEventArgs> mWebResourceResponseReceivedHandler;
 		public EventHandler<CoreWebView2InitializationCompletedEventArgs> mInitCompletedHandler;

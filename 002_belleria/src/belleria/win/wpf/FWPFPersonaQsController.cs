@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Interop;
+using belleria.win.FWPFPersonaQsSheet;
+using NorlaNix;
+
+namespace belleria.win.wpf
+{
+    /// <summary>
+    /// The native controller of the persona questionnaire (NorlaNix.PersonaQs): it shows the
+    /// questionnaire and keeps its answers.
+    /// </summary>
+    public unsafe struct FWPFPersonaQsController
+    {
+        private IntPtr mWindow;   // GCHandle of the PersonaQs window
+        private IntPtr mHandler;  // GCHandle of the FWPFPersonaQsEventHandler
+
+        public static void Show()
+        {
+            var controller = (FWPFPersonaQsController*)Marshal.AllocHGlobal(sizeof(FWPFPersonaQsController));
+            var window = new PersonaQs();
+            var handler = new FWPFPersonaQsEventHandler(controller, window);
+            controller->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
+            controller->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            window.EventHandler = handler;
+            window.Title = handler.DialogTitle;
+            window.Name = handler.DialogName;
+            // The questionnaire stays on top of the window it was opened from.
+            new WindowInteropHelper(window).Owner = handler.OwnerWindow;
+            FWPFDisplayMgr.ShowDialog(window);
+            GCHandle.FromIntPtr(controller->mWindow).Free();
+            GCHandle.FromIntPtr(controller->mHandler).Free();
+            Marshal.FreeHGlobal((IntPtr)controller);
+        }
+
+        /// <summary>
+        /// Keeps the answers: the theme, format, feedback choice and starting option in the
+        /// program's settings. A theme never chosen leaves the setting as it was.
+        /// </summary>
+        public static void ApplyPersona(FWPFPersonaQsController* controller, Persona persona)
+        {
+            Properties.Settings settings = Properties.Settings.Default;
+            if (persona.themeSet)
+            {
+                settings.PersonaTheme = persona.themeOption.ToString();
+            }
+            settings.PersonaFormat = persona.format.ToString();
+            settings.FeedbackOptIn = persona.feedbackCheckboxState;
+            settings.PersonaStart = persona.startingOption.ToString();
+            settings.Save();
+        }
+    }
+}
