@@ -10,25 +10,26 @@ namespace belleria.win.sprintTimerDialog
     {
         #region Enums
         /// <summary>
-        /// kPause, kResume and kEnd take 1, 2 and 3 implicitly. A member added after kEnd would
-        /// also be 4 and share kReset's value.
+        /// kPause, kResume and kEnd take 1, 2 and 3 implicitly, kTweet follows kReset.
         /// </summary>
-        public enum FDActionBtn { kStart = 0, kPause, kResume, kEnd, kReset = 4}
+        public enum FDActionBtn { kStart = 0, kPause, kResume, kEnd, kReset = 4, kTweet}
         #endregion
         #region Fields & Constructor(s)
         private FDActionBtn mBtnAction;
         private String mBtnTitle;
         private String mBtnTooltip;
+        private String mBtnImgFilename;
         private bool mBtnIsEnabled;
 
         /// <summary>
-        /// U1 marshals the flag as a single byte. A value outside the five members leaves the title
-        /// and tooltip null.
+        /// U1 marshals the flag as a single byte. A value outside the six members leaves the title,
+        /// tooltip and image null; an empty image name means the button has no image.
         /// </summary>
         public actionBtnSource(FDActionBtn btn, [MarshalAs(UnmanagedType.U1)] bool setEnabled)
         {
             string title = null;
             string tooltip = null;
+            string imgFilename = "";
            
             switch (btn) 
             {
@@ -52,11 +53,20 @@ namespace belleria.win.sprintTimerDialog
                     title = "Reset";
                     tooltip = "Reset timer";
                     break;
+                case FDActionBtn.kTweet:
+                    title = "Tweet";
+                    tooltip = "Share on Twitter";
+                    imgFilename = "Custom.png";
+                    break;
+                default:
+                    imgFilename = null;
+                    break;
             }
         
             mBtnAction = btn;
             mBtnTitle = title;
             mBtnTooltip = tooltip;
+            mBtnImgFilename = imgFilename;
             mBtnIsEnabled = setEnabled;
         }
         #endregion
@@ -64,6 +74,7 @@ namespace belleria.win.sprintTimerDialog
         public FDActionBtn mAction { get { return mBtnAction; } set { mBtnAction = value; } }
         public String mTitle { get { return mBtnTitle; } set { mBtnTitle = value; } }
         public String mTooltip { get { return mBtnTooltip; } set { mBtnTooltip = value; } }
+        public String mImgFilename { get { return mBtnImgFilename; } set { mBtnImgFilename = value; } }
         /// <summary>
         /// This uses the same single-byte marshalling as the constructor's setEnabled parameter.
         /// </summary>
