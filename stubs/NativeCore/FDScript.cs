@@ -42,6 +42,10 @@ public class FDScript
     private string mText = "";
 
     public string FilePath;
+    /// <summary>
+    /// The script's revision sets, kept for the run.
+    /// </summary>
+    public FDRevisionMgr Revisions = FDRevisionMgr.CreateDefault();
     public List<FDScene> Scenes { get; private set; } = new List<FDScene>();
     public List<string> Characters { get; private set; } = new List<string>();
     public List<FDParagraphType> ParagraphTypes { get; private set; } = new List<FDParagraphType>();

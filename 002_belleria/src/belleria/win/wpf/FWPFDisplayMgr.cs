@@ -9,17 +9,17 @@ namespace belleria.win.wpf
     public static class FWPFDisplayMgr
     {
         /// <summary>
-        /// Shows the window modally and returns once it closes; a window already showing is
-        /// brought to the front instead.
+        /// Shows the window modally and returns once it closes, with its dialog result; a window
+        /// already showing is brought to the front instead.
         /// </summary>
-        public static void ShowDialog(Window window)
+        public static bool ShowDialog(Window window)
         {
             if (window.IsVisible)
             {
                 window.Activate();
-                return;
+                return false;
             }
-            window.ShowDialog();
+            return window.ShowDialog() == true;
         }
 
         /// <summary>
