@@ -18,6 +18,7 @@ public class FDDocumentWindow : Window
         new KeyValuePair<string, Action<FDDocumentWindow>>("Save", window => window.Save()),
         new KeyValuePair<string, Action<FDDocumentWindow>>("New from Template", window => belleria.win.wpf.TemplateChooserDialog.Show()),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Sprint Timer", window => belleria.win.wpf.SprintTimerDialog.Show(window.Script)),
+        new KeyValuePair<string, Action<FDDocumentWindow>>("Assign Voices", window => belleria.win.wpf.FWPFAssignVoicesController.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Revisions", window => belleria.win.wpf.RevisionsDialog.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Tutorial", window => belleria.win.wpf.FWPFTutorialPopover.Show(window)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Subscription", window => belleria.win.wpf.SubscribeAlertDialog.Show()),

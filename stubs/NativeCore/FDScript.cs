@@ -46,6 +46,10 @@ public class FDScript
     /// The script's revision sets, kept for the run.
     /// </summary>
     public FDRevisionMgr Revisions = FDRevisionMgr.CreateDefault();
+    /// <summary>
+    /// The voices of the script's characters, kept for the run.
+    /// </summary>
+    public FDVoicePrefs Voices = FDVoicePrefs.CreateDefault();
     public List<FDScene> Scenes { get; private set; } = new List<FDScene>();
     public List<string> Characters { get; private set; } = new List<string>();
     public List<FDParagraphType> ParagraphTypes { get; private set; } = new List<FDParagraphType>();
@@ -76,6 +80,20 @@ public class FDScript
     public void Save()
     {
         File.WriteAllText(FilePath, mText);
+    }
+
+    /// <summary>
+    /// The first line a character speaks, or null.
+    /// </summary>
+    public string GetDialogue(string character)
+    {
+        string[] lines = mText.Replace("\r\n", "\n").Split('\n');
+        for (int i = 0; i + 1 < lines.Length && i + 1 < ParagraphTypes.Count; i++)
+        {
+            if (ParagraphTypes[i] == FDParagraphType.Character && CharacterName(lines[i]) == character && ParagraphTypes[i + 1] == FDParagraphType.Dialogue)
+                return lines[i + 1].Trim();
+        }
+        return null;
     }
 
     public static bool IsSceneHeading(string line)

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using belleria.win.FWPFAssignVoicesSheet;
+
+namespace belleria.win.wpf
+{
+    /// <summary>
+    /// Polls for the premium voice recordings that a mapping to premium voices orders.
+    /// </summary>
+    public unsafe struct FWPFPollResultsController
+    {
+        public bool mPolling;
+
+        public static void StartVoicePollResults(FWPFPollResultsController* controller)
+        {
+            controller->mPolling = true;
+        }
+    }
+
+    /// <summary>
+    /// The native controller of Assign Voices: the script, a working copy of its voices that the
+    /// dialog edits, and the premium poll controller. The copy goes into the script when the
+    /// dialog closes with changes; Cancel first reloads the copy from the script.
+    /// </summary>
+    public unsafe struct FWPFAssignVoicesController
+    {
+        private IntPtr mScript;   // GCHandle of the FDScript
+        private IntPtr mPrefs;    // GCHandle of the working FDVoicePrefs
+        public FWPFPollResultsController* mPollResultsController;
+
+        public static FWPFAssignVoicesController* Create(FDScript script)
+        {
+            var controller = (FWPFAssignVoicesController*)Marshal.AllocHGlobal(sizeof(FWPFAssignVoicesController));
+            controller->mScript = GCHandle.ToIntPtr(GCHandle.Alloc(script));
+            controller->mPrefs = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+            controller->mPollResultsController = (FWPFPollResultsController*)Marshal.AllocHGlobal(sizeof(FWPFPollResultsController));
+            *controller->mPollResultsController = default;
+            InitCurrentMappings(controller);
+            return controller;
+        }
+
+        public static void Destroy(FWPFAssignVoicesController* controller)
+        {
+            GCHandle.FromIntPtr(controller->mScript).Free();
+            GCHandle.FromIntPtr(controller->mPrefs).Free();
+            Marshal.FreeHGlobal((IntPtr)controller->mPollResultsController);
+            Marshal.FreeHGlobal((IntPtr)controller);
+        }
+
+        public static FDScript GetScript(FWPFAssignVoicesController* controller) => (FDScript)GCHandle.FromIntPtr(controller->mScript).Target;
+
+        public static FDVoicePrefs GetPrefs(FWPFAssignVoicesController* controller) => (FDVoicePrefs)GCHandle.FromIntPtr(controller->mPrefs).Target;
+
+        /// <summary>
+        /// The working copy becomes the script's voices again, every character of the script with
+        /// an actor.
+        /// </summary>
+        public static void InitCurrentMappings(FWPFAssignVoicesController* controller)
+        {
+            FDScript script = GetScript(controller);
+            script.Voices.CoverCharacters(script.Characters);
+            GCHandle handle = GCHandle.FromIntPtr(controller->mPrefs);
+            handle.Target = script.Voices.Clone();
+        }
+
+        public static bool HasChanges(FWPFAssignVoicesController* controller) => !GetPrefs(controller).SameAs(GetScript(controller).Voices);
+
+        /// <summary>
+        /// True when a character is mapped to a premium voice.
+        /// </summary>
+        public static bool GetPremiumMapping(FWPFAssignVoicesController* controller) => GetPrefs(controller).PremiumVoices.Count > 0;
+
+        /// <summary>
+        /// Premium voices come with an entitlement; without one there are none to offer.
+        /// </summary>
+        public static List<string> GetPremiumVoices(FWPFAssignVoicesController* controller) => new List<string>();
+
+        public static void SaveIfChanged(FWPFAssignVoicesController* controller)
+        {
+            if (HasChanges(controller))
+            {
+                GetScript(controller).Voices = GetPrefs(controller).Clone();
+            }
+        }
+
+        /// <summary>
+        /// Opens Assign Voices for the script; the mapping is kept when the dialog closes.
+        /// </summary>
+        public static void Show(FDScript script)
+        {
+            FWPFAssignVoicesController* controller = Create(script);
+            var view = new NorlaNix.AssignVoices();
+            var handler = new FWPFAssignVoicesEventHandler(controller, view);
+            view.EventHandler = handler;
+            handler.Refresh();
+            handler.OpenDialog();
+            NorlaNix.FWPFMediaManager.Close();
+            SaveIfChanged(controller);
+            Destroy(controller);
+        }
+    }
+}
