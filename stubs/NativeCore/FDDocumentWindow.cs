@@ -17,6 +17,7 @@ public class FDDocumentWindow : Window
     {
         new KeyValuePair<string, Action<FDDocumentWindow>>("Save", window => window.Save()),
         new KeyValuePair<string, Action<FDDocumentWindow>>("New from Template", window => belleria.win.wpf.TemplateChooserDialog.Show()),
+        new KeyValuePair<string, Action<FDDocumentWindow>>("Productivity", window => belleria.win.wpf.ProductivityDialog.Show()),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Sprint Timer", window => belleria.win.wpf.SprintTimerDialog.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Assign Voices", window => belleria.win.wpf.FWPFAssignVoicesController.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Revisions", window => belleria.win.wpf.RevisionsDialog.Show(window.Script)),
@@ -59,7 +60,14 @@ public class FDDocumentWindow : Window
             FontFamily = new System.Windows.Media.FontFamily("Courier New"),
             Text = script.Text
         };
-        mTextBox.TextChanged += (sender, args) => Script.Text = mTextBox.Text;
+        // Typing is what the productivity store records.
+        var recorder = new FDSQLite.FDActivityRecorder(FDSQLite.FDProductivityStore.Default, script.WordCount, script.PageCount);
+        mTextBox.TextChanged += (sender, args) =>
+        {
+            Script.Text = mTextBox.Text;
+            recorder.RecordEdit(DateTime.Now, Script.WordCount, Script.PageCount, belleria.Properties.Settings.Default.InactivityThresholdMinutes);
+        };
+        Closed += (sender, args) => recorder.Flush();
 
         var panel = new DockPanel();
         panel.Children.Add(menu);

@@ -165,5 +165,35 @@ namespace belleria.Properties {
                 return ((string)(this["ResourcesUrl"]));
             }
         }
+        
+        /// <summary>
+        ///   Minutes without typing after which writing time stops counting.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("5")]
+        public int InactivityThresholdMinutes {
+            get {
+                return ((int)(this["InactivityThresholdMinutes"]));
+            }
+            set {
+                this["InactivityThresholdMinutes"] = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Whether the productivity splash page was shown; it shows the first time only.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool ProductivitySplashShown {
+            get {
+                return ((bool)(this["ProductivitySplashShown"]));
+            }
+            set {
+                this["ProductivitySplashShown"] = value;
+            }
+        }
     }
 }

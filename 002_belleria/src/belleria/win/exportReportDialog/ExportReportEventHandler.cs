@@ -4,6 +4,7 @@ using System.Windows.Controls;
 
 using NorlaNix;
 using belleria.win.wpf;
+using ExportReportDialog = NorlaNix.ExportReportDialog;
 
 namespace belleria.win.exportReportDialog {
     internal partial class ExportReportEventHandler {
@@ -33,6 +34,7 @@ namespace belleria.win.exportReportDialog {
             mUI.exportTableBtn.Click += OnClickedExportTable;
             mUI.screenshotBtn.Click += OnClickedScreenshot;
             mUI.tweetBtn.Click += OnClickedTweet;
+            mUI.cancelBtn.Click += (sender, args) => mUI.Close();
         }
 
         // MARK: UI SETUP

@@ -80,6 +80,7 @@ namespace belleria.win.onLaunchDialog
             string version = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
             mXaml.versionLbl.Content = "Version " + version;
             FillRecentFiles();
+            ShowStreaks();
             mXaml.launchWithLastOpenFilesCheckBox.IsChecked = Properties.Settings.Default.LaunchWithLastOpenFiles;
             mXaml.launchWithLastOpenFilesCheckBox.Click += OnClickedLaunchWithLastOpenFiles;
             mXaml.newScriptButton.Click += OnClickedNewScript;
@@ -88,6 +89,28 @@ namespace belleria.win.onLaunchDialog
             mXaml.whatsNewButton.Click += OnClickedWhatsNew;
             mXaml.quickStartButton.Click += (sender, args) => FWPFPersonaQsController.Show();
             mXaml.resourcesButton.Click += (sender, args) => WebViewWindowController.Show(Properties.Settings.Default.ResourcesUrl, true);
+        }
+
+        /// <summary>
+        /// The current and longest writing streaks; a current streak is hot, and coloured as the
+        /// longest once it is the longest.
+        /// </summary>
+        private void ShowStreaks()
+        {
+            int[] streaks = FDSQLite.FDProductivityStore.GetStreaks(FDSQLite.FDProductivityStore.Default.GetActiveDays(), DateTime.Now);
+            mXaml.curStreak.Text = streaks[0].ToString();
+            mXaml.curStreakDaysLabel.Text = (streaks[0] == 1 ? "day" : "days") + " streak";
+            mXaml.longestStreak.Text = "Longest: " + streaks[1];
+            mXaml.longestStreakDaysLabel.Text = streaks[1] == 1 ? "day" : "days";
+            mXaml.streakEmojis.Text = streaks[0] > 0 ? "\U0001F525" : "";
+            if (streaks[0] > 0 && streaks[0] == streaks[1])
+            {
+                mXaml.SetLongestStreakColors();
+            }
+            else if (streaks[0] > 0)
+            {
+                mXaml.SetHotStreakColors();
+            }
         }
 
         private void FillRecentFiles()

@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using static FDNativeRuntime;
+using ExportReportDialog = belleria.win.wpf.ExportReportDialog;
 
 namespace belleria.win.productivityDialog
 {
@@ -66,18 +67,6 @@ namespace belleria.win.productivityDialog
             SetupStreaksAndPeaks();
         }
 
-        public virtual void HandleExportTable()
-        {
-            if (mDelegate != null)
-            { 
-                mDelegate.ExportTable();
-            }
-        }
-
-        public virtual void HandleTweet()
-        {
-        }
-
         private void RegisterEvents()
         {
             mUI.Closed += this.OnClose;
@@ -86,6 +75,7 @@ namespace belleria.win.productivityDialog
             mUI.ContentRendered += this.OnContentRendered;
             mUI.scrollViewer.ScrollChanged += this.OnScroll;
             mUI.setGoalsBtn.Click += this.OnClickedSetGoals;
+            mUI.generateReportBtn.Click += this.OnClickedGenerateReport;
         }
 
         private unsafe void OnClickedGenerateReport(Object sender, RoutedEventArgs args)

@@ -88,8 +88,8 @@ namespace belleria.win.sprintTimerDialog
             mXaml.showHideProductivityBtn.ToggleArrowBtn.IsChecked = true;
             mXaml.showHideProductivityBtn.ToggleArrowBtn.Click += (sender, args) =>
                 mXaml.ProductivityStats.Visibility = mXaml.showHideProductivityBtn.ToggleArrowBtn.IsChecked == true ? Visibility.Visible : Visibility.Collapsed;
-            // The productivity dashboard opens from here once it is part of the program.
-            mXaml.productivityBtn.Visibility = Visibility.Collapsed;
+            mXaml.productivityBtn.Content = "Productivity";
+            mXaml.productivityBtn.Click += (sender, args) => ProductivityDialog.Show();
             ShowState(SprintState.kIdle);
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Interop;
 using belleria.win.FWPFPersonaQsSheet;
+using belleria.win.FWPFProductivityGoalsSheet;
+using FDSQLite;
 using NorlaNix;
 
 namespace belleria.win.wpf
@@ -34,11 +36,20 @@ namespace belleria.win.wpf
         }
 
         /// <summary>
-        /// Keeps the answers: the theme, format, feedback choice and starting option in the
-        /// program's settings. A theme never chosen leaves the setting as it was.
+        /// Keeps the answers: goals in the productivity store, through the goals sheet's own save
+        /// (a questionnaire left with no goal changes none); the theme, format, feedback choice
+        /// and starting option in the program's settings. A theme never chosen leaves the setting
+        /// as it was.
         /// </summary>
         public static void ApplyPersona(FWPFPersonaQsController* controller, Persona persona)
         {
+            if (persona.pageGoal > 0 || persona.wordGoal > 0 || persona.timeGoal > 0)
+            {
+                FWPFProductivityGoalsSheetEventHandler.SaveGoals(FDProductivityStore.Default.LoadGoals(),
+                    persona.pageGoal.ToString(), persona.pageGoalFreq.ToString(),
+                    persona.wordGoal.ToString(), persona.wordGoalFreq.ToString(),
+                    persona.timeGoal.ToString(), persona.timeGoalType.ToString(), persona.timeGoalFreq.ToString());
+            }
             Properties.Settings settings = Properties.Settings.Default;
             if (persona.themeSet)
             {
