@@ -28,6 +28,7 @@ namespace NorlaNix
 
             this.Boards = new ObservableCollection<BoardOption>();
 
+            boardSelector.ItemsSource = Boards;
             boardSelector.DisplayMemberPath = "Name";
         }
 

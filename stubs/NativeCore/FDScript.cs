@@ -50,6 +50,10 @@ public class FDScript
     /// The voices of the script's characters, kept for the run.
     /// </summary>
     public FDVoicePrefs Voices = FDVoicePrefs.CreateDefault();
+    /// <summary>
+    /// The script's beat boards, kept for the run.
+    /// </summary>
+    public FDBeatBoards Boards = new FDBeatBoards();
     public List<FDScene> Scenes { get; private set; } = new List<FDScene>();
     public List<string> Characters { get; private set; } = new List<string>();
     public List<FDParagraphType> ParagraphTypes { get; private set; } = new List<FDParagraphType>();

@@ -85,6 +85,7 @@ namespace belleria.win.onLaunchDialog
             mXaml.launchWithLastOpenFilesCheckBox.Click += OnClickedLaunchWithLastOpenFiles;
             mXaml.newScriptButton.Click += OnClickedNewScript;
             mXaml.browseButton.Click += OnClickedBrowse;
+            mXaml.newBeatBoardButton.Click += OnClickedNewBeatBoard;
             mXaml.lstRecentFiles.MouseDoubleClick += OnDoubleClickRecentFile;
             mXaml.whatsNewButton.Click += OnClickedWhatsNew;
             mXaml.quickStartButton.Click += (sender, args) => FWPFPersonaQsController.Show();
@@ -134,6 +135,16 @@ namespace belleria.win.onLaunchDialog
         private void OnClickedNewScript(object sender, RoutedEventArgs args)
         {
             FDDocumentWindow.Show(new FDScript());
+            mXaml.Close();
+        }
+
+        /// <summary>
+        /// A new script, with its beat board open.
+        /// </summary>
+        private void OnClickedNewBeatBoard(object sender, RoutedEventArgs args)
+        {
+            FDDocumentWindow document = FDDocumentWindow.Show(new FDScript());
+            FWPFBoardView.Show(document.Script);
             mXaml.Close();
         }
 

@@ -58,6 +58,24 @@ class DragImageRenderer : UserControl
    GC.KeepAlive(this);
   }
 
+ /// <summary>
+ /// Draws the item as the drag image, at the renderer's scale and the screen's DPI, and keeps
+ /// its size as the desired size.
+ /// </summary>
+ public void Render (FrameworkElement item)
+  {
+   double scale = mScaleFactor * mDpi / 96.0;
+   var target = new RenderTargetBitmap((int)Math.Ceiling(item.ActualWidth * scale), (int)Math.Ceiling(item.ActualHeight * scale), mDpi, mDpi, System.Windows.Media.PixelFormats.Pbgra32);
+   target.Render (item);
+   var encoder = new PngBitmapEncoder();
+   encoder.Frames.Add (BitmapFrame.Create(target));
+   var stream = new MemoryStream();
+   encoder.Save (stream);
+   mDragImageBitmap = new Bitmap(stream);
+   mDesiredWidth = mDragImageBitmap.Width;
+   mDesiredHeight = mDragImageBitmap.Height;
+  }
+
  public Bitmap DragImageBitmap
   { get { return this.mDragImageBitmap; } }
 

@@ -30,6 +30,18 @@ public class ItemBox : Canvas, IDisposable
 
  IDictionary<string, UIElement> mControlCache;
 
+ /// <summary>
+ /// The box keeps its own copy of the item's context, freed on dispose.
+ /// </summary>
+ public unsafe ItemBox (Context* context)
+  {
+   mControlCache = new Dictionary<string, UIElement>();
+   mListItemContext = NativeMethods.init_from_copy_listitem_Context((Context*)NativeMethods.@new(48u), context);
+  }
+
+ public unsafe Context* ListItemContext
+  { get { return mListItemContext; } }
+
  unsafe void ReleaseContext ()
   {
    Context* ctx = mListItemContext;

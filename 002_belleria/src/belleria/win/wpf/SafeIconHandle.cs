@@ -17,6 +17,12 @@ public class SafeIconHandle : SafeHandleZeroOrMinusOneIsInvalid
   {
   }
 
+ public SafeIconHandle (IntPtr icon)
+  : base(true)
+  {
+   SetHandle (icon);
+  }
+
  [return: MarshalAs(UnmanagedType.U1)]
  protected unsafe override  bool ReleaseHandle ()
   {
