@@ -17,6 +17,7 @@ public class FDDocumentWindow : Window
     {
         new KeyValuePair<string, Action<FDDocumentWindow>>("Save", window => window.Save()),
         new KeyValuePair<string, Action<FDDocumentWindow>>("New from Template", window => belleria.win.wpf.TemplateChooserDialog.Show()),
+        new KeyValuePair<string, Action<FDDocumentWindow>>("Navigator", window => belleria.win.wpf.NavigatorViewController.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Beat Board", window => belleria.win.wpf.FWPFBoardView.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Productivity", window => belleria.win.wpf.ProductivityDialog.Show()),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Sprint Timer", window => belleria.win.wpf.SprintTimerDialog.Show(window.Script)),

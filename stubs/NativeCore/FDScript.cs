@@ -20,6 +20,10 @@ public class FDScene
     public int Length;
     public List<string> Characters = new List<string>();
     public List<string> SpeakingCharacters = new List<string>();
+    /// <summary>
+    /// The heading's line and the number of lines up to the next heading.
+    /// </summary>
+    public int StartLine;
 }
 
 public enum FDParagraphType
@@ -54,6 +58,10 @@ public class FDScript
     /// The script's beat boards, kept for the run.
     /// </summary>
     public FDBeatBoards Boards = new FDBeatBoards();
+    /// <summary>
+    /// What the navigator keeps of the script beyond its text, kept for the run.
+    /// </summary>
+    public FDNavigatorData NavigatorData = new FDNavigatorData();
     public List<FDScene> Scenes { get; private set; } = new List<FDScene>();
     public List<string> Characters { get; private set; } = new List<string>();
     public List<FDParagraphType> ParagraphTypes { get; private set; } = new List<FDParagraphType>();
@@ -84,6 +92,24 @@ public class FDScript
     public void Save()
     {
         File.WriteAllText(FilePath, mText);
+    }
+
+    /// <summary>
+    /// Moves a scene, with its lines, to another scene's place; the text before the first scene
+    /// stays first.
+    /// </summary>
+    public void MoveScene(int from, int to)
+    {
+        if (from == to || from < 0 || to < 0 || from >= Scenes.Count || to >= Scenes.Count)
+            return;
+        string[] lines = mText.Replace("\r\n", "\n").Split('\n');
+        var blocks = Scenes.Select(scene => lines.Skip(scene.StartLine).Take(scene.Length).ToList()).ToList();
+        var prefix = lines.Take(Scenes[0].StartLine).ToList();
+        var block = blocks[from];
+        blocks.RemoveAt(from);
+        blocks.Insert(to, block);
+        Text = string.Join("\n", prefix.Concat(blocks.SelectMany(each => each)));
+        NavigatorData.MoveScene(from, to);
     }
 
     /// <summary>
@@ -163,7 +189,7 @@ public class FDScript
             if (type == FDParagraphType.SceneHeading)
             {
                 FinishScene(scene, sceneLines);
-                scene = new FDScene { Number = scenes.Count + 1, Heading = line.Trim(), Page = i / kLinesPerPage + 1 };
+                scene = new FDScene { Number = scenes.Count + 1, Heading = line.Trim(), Page = i / kLinesPerPage + 1, StartLine = i };
                 scenes.Add(scene);
                 sceneLines.Clear();
                 continue;

@@ -6,8 +6,9 @@ using System.Windows.Media;
 using NorlaNix;
 
 /// <summary>
-/// A native key string of up to 15 characters, kept inline: the text, its length at offset 16 and
-/// the capacity at offset 20 (below 16 while the text is inline).
+/// A native key string: up to 15 characters inline, a longer one through a pointer to its
+/// characters at offset 0; its length at offset 16 and capacity at offset 20 (16 or more once the
+/// text is out of line).
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 public unsafe struct ControlKeyText
@@ -15,14 +16,19 @@ public unsafe struct ControlKeyText
     public const int kInlineCapacity = 15;
 
     [FieldOffset(0)] public fixed sbyte mText[16];
+    [FieldOffset(0)] public IntPtr mHeapText;
     [FieldOffset(16)] public int mLength;
     [FieldOffset(20)] public uint mCapacity;
 
     public static ControlKeyText Create(string key)
     {
-        if (key.Length > kInlineCapacity)
-            throw new ArgumentException("A key holds at most 15 characters.", nameof(key));
         var text = new ControlKeyText { mLength = key.Length, mCapacity = kInlineCapacity };
+        if (key.Length > kInlineCapacity)
+        {
+            text.mHeapText = Marshal.StringToHGlobalAnsi(key);
+            text.mCapacity = (uint)key.Length;
+            return text;
+        }
         for (int i = 0; i < key.Length; i++)
         {
             text.mText[i] = (sbyte)key[i];
@@ -30,8 +36,26 @@ public unsafe struct ControlKeyText
         return text;
     }
 
+    /// <summary>
+    /// Frees the characters of a text kept out of line.
+    /// </summary>
+    public void Free()
+    {
+        if (mCapacity > kInlineCapacity)
+        {
+            Marshal.FreeHGlobal(mHeapText);
+            mHeapText = IntPtr.Zero;
+            mCapacity = kInlineCapacity;
+            mLength = 0;
+        }
+    }
+
     public override string ToString()
     {
+        if (mCapacity > kInlineCapacity)
+        {
+            return Marshal.PtrToStringAnsi(mHeapText, mLength);
+        }
         fixed (sbyte* text = mText)
         {
             return new string(text, 0, mLength);
