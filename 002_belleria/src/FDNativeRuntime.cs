@@ -20,6 +20,61 @@ public static unsafe class FDNativeRuntime
 
     public static void FD_GetMoreOutOfFD_OpenInBrowser(int command) => GetMoreOutOfFD.OpenInBrowser(command);
 
+    public static void FD_FWPFNavCastListViewController_OnClickAddButton(IntPtr preview) => FWPFNavCastListViewController.GetPreview(preview).BeginAdd();
+
+    public static void FD_FWPFNavCastListViewController_OnClickRemoveButton(IntPtr preview) => FWPFNavCastListViewController.GetPreview(preview).RemoveSelected();
+
+    public static void FD_FWPFNavCastListViewController_ReplaceCharacter(IntPtr preview, string character) => FWPFNavCastListViewController.GetPreview(preview).Replace(character);
+
+    /// <summary>
+    /// The argument enables the remove button: the handler passes true while a row is selected.
+    /// </summary>
+    public static void FD_FWPFNavCastListViewController_setButtonDisabled(FWPFNavCastListViewController* controller, bool enable) =>
+        FWPFNavCastListViewController.GetPreview(controller->MPreview).SetRemoveEnabled(enable);
+
+    /// <summary>
+    /// The argument enables the text field: the handler passes true while a row is selected, which
+    /// opens it for renaming.
+    /// </summary>
+    public static void FD_FWPFNavCastListViewController_setTextFieldDisabled(FWPFNavCastListViewController* controller, bool enable) =>
+        FWPFNavCastListViewController.GetPreview(controller->MPreview).SetTextFieldEnabled(enable);
+
+    public static void FD_TagsViewController_InitScriptTagsCombo_Cpp(IntPtr preview) => FWPFNavTagsViewController.GetPreview(preview).FillScriptTagsCombo();
+
+    public static void FD_TagsViewController_OnClickedTagsModeBttn_Cpp(IntPtr preview, bool on) => FWPFNavTagsViewController.GetPreview(preview).SetTagsMode(on);
+
+    public static void FD_TagsViewController_OnScriptTagsComboSelectionChanged_Cpp(IntPtr preview) => FWPFNavTagsViewController.GetPreview(preview).ScriptTagsCategoryChanged();
+
+    public static void FD_TagsViewController_OnTableSelectionChanged_Cpp(IntPtr preview, object table) => FWPFNavTagsViewController.GetPreview(preview).SelectionChanged(table);
+
+    public static void FD_TagsViewController_OnClickedAddCategoryBttn_Cpp(IntPtr preview) => FWPFNavTagsViewController.GetPreview(preview).AddCategory();
+
+    public static void FD_TagsViewController_OnClickedDeleteCategoryBttn_Cpp(IntPtr preview) => FWPFNavTagsViewController.GetPreview(preview).DeleteCategory();
+
+    public static void FD_TagsViewController_OnClickedReorderCategoryBttn_Cpp(IntPtr preview, bool up) => FWPFNavTagsViewController.GetPreview(preview).MoveCategory(up);
+
+    public static void FD_TagsViewController_OnClickedImportCategoriesBttn_Cpp(IntPtr preview) => FWPFNavTagsViewController.GetPreview(preview).ImportCategories();
+
+    public static void FD_TagsViewController_OnClickedAddSceneTagBttn_Cpp(IntPtr preview) => FWPFNavTagsViewController.GetPreview(preview).AddSceneTag();
+
+    public static void FD_TagsViewController_OnClickedDeleteTagBttn_Cpp(IntPtr preview, bool isSceneTag) => FWPFNavTagsViewController.GetPreview(preview).DeleteTag(isSceneTag);
+
+    public static void FD_TagsViewController_OnCategoryDoubleClick_Cpp(IntPtr preview) => FWPFNavTagsViewController.GetPreview(preview).RenameCategory();
+
+    public static void FD_TagsViewController_OnTagDoubleClick_Cpp(IntPtr preview, object list) => FWPFNavTagsViewController.GetPreview(preview).RenameTag(list);
+
+    public static void FD_FWPFInclusivityPanel_Redraw(FWPFInclusivityPanel* panel) => FWPFInclusivityPanel.Redraw(panel);
+
+    public static void FD_FWPFInclusivityPanel_ShowSceneChartAttributesPopover(FWPFInclusivityPanel* panel, pl* where) => FWPFInclusivityPanel.ShowSceneChartAttributesPopover(panel, where);
+
+    public static void FD_FWPFSceneChartAttributesPopover_ApplyAttributes(FWPFSceneChartAttributesPopover* popover) => FWPFSceneChartAttributesPopover.ApplyAttributes(popover);
+
+    /// <summary>
+    /// Converts between WPF's units (1/96 inch) and the native side's points (1/72 inch): to
+    /// points, or back with toWindows.
+    /// </summary>
+    public static double FD_ConvertToMacPointSpace(double value, bool toWindows) => toWindows ? value * 96.0 / 72.0 : value * 72.0 / 96.0;
+
     /// <summary>
     /// Zeroed unmanaged memory, as the native allocator gave it.
     /// </summary>

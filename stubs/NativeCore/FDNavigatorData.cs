@@ -13,8 +13,35 @@ public class FDScriptNote
     public string Text = "";
 }
 
+/// <summary>
+/// A tag category and the tags defined in it.
+/// </summary>
+public class FDTagCategory
+{
+    public string Name;
+    public List<string> Tags = new List<string>();
+}
+
+/// <summary>
+/// A tag given to a scene.
+/// </summary>
+public class FDSceneTag
+{
+    public int Scene;
+    public string Category;
+    public string Tag;
+}
+
 public class FDNavigatorData
 {
+    public Dictionary<int, List<string>> AddedCast = new Dictionary<int, List<string>>();
+    public Dictionary<int, HashSet<string>> RemovedCast = new Dictionary<int, HashSet<string>>();
+    public List<FDTagCategory> TagCategories = new List<FDTagCategory>();
+    public List<FDSceneTag> SceneTags = new List<FDSceneTag>();
+    public bool TagsMode;
+    public int SceneChartMinCharacters = 2;
+    public string SceneChartAttribute1 = "";
+    public string SceneChartAttribute2 = "";
     public Dictionary<int, string> SceneSummaries = new Dictionary<int, string>();
     public Dictionary<int, string> SceneColors = new Dictionary<int, string>();
     public HashSet<int> DoneScenes = new HashSet<int>();
@@ -56,6 +83,12 @@ public class FDNavigatorData
         SceneSummaries = SceneSummaries.ToDictionary(pair => Map(pair.Key), pair => pair.Value);
         SceneColors = SceneColors.ToDictionary(pair => Map(pair.Key), pair => pair.Value);
         DoneScenes = new HashSet<int>(DoneScenes.Select(Map));
+        AddedCast = AddedCast.ToDictionary(pair => Map(pair.Key), pair => pair.Value);
+        RemovedCast = RemovedCast.ToDictionary(pair => Map(pair.Key), pair => pair.Value);
+        foreach (FDSceneTag tag in SceneTags)
+        {
+            tag.Scene = Map(tag.Scene);
+        }
         foreach (FDScriptNote note in Notes.Where(note => note.AfterScene >= 0))
         {
             note.AfterScene = Map(note.AfterScene);

@@ -113,6 +113,24 @@ public class FDScript
     }
 
     /// <summary>
+    /// How many lines of dialogue each character speaks.
+    /// </summary>
+    public Dictionary<string, int> GetDialogueLineCounts()
+    {
+        string[] lines = mText.Replace("\r\n", "\n").Split('\n');
+        var counts = new Dictionary<string, int>();
+        string speaker = null;
+        for (int i = 0; i < lines.Length && i < ParagraphTypes.Count; i++)
+        {
+            if (ParagraphTypes[i] == FDParagraphType.Character)
+                speaker = CharacterName(lines[i]);
+            else if (ParagraphTypes[i] == FDParagraphType.Dialogue && speaker != null)
+                counts[speaker] = (counts.TryGetValue(speaker, out int count) ? count : 0) + 1;
+        }
+        return counts;
+    }
+
+    /// <summary>
     /// The first line a character speaks, or null.
     /// </summary>
     public string GetDialogue(string character)

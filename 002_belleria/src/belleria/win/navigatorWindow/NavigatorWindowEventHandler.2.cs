@@ -35,6 +35,30 @@ namespace belleria.win.navigatorWindow
         private const double kMaxZoom = 300;
 
         private List<NavRow> mRows = new List<NavRow>();
+        private unsafe wpf.FWPFNavCastListViewController* mCastList;
+        private unsafe wpf.FWPFNavTagsViewController* mTags;
+        private unsafe wpf.FWPFInclusivityPanel* mInclusivity;
+
+        /// <summary>
+        /// Raised when the selected scene changes; the panes follow it.
+        /// </summary>
+        public event Action? SceneSelectionChanged;
+
+        public FDScript Script => Model.Script;
+
+        /// <summary>
+        /// The selected row's scene (a note's scene for a note), or -1.
+        /// </summary>
+        public int SelectedScene
+        {
+            get
+            {
+                NavRow? row = GetRow(mNavigatorView.dynamicTableView.SelectedIndex);
+                if (row == null || row.Kind == NavRowKind.Character)
+                    return -1;
+                return row.Kind == NavRowKind.Scene ? row.Index : Model.Script.NavigatorData.Notes[row.Index].AfterScene;
+            }
+        }
 
         private unsafe FDNavigatorModel Model => NavigatorViewController.GetModel(GetDynamicTable(mNavViewController));
 
@@ -583,6 +607,7 @@ namespace belleria.win.navigatorWindow
                 SelectTableCell(GetDynamicTable(mNavViewController), rowIndex, grid.CurrentColumn?.DisplayIndex ?? 0);
                 mLastSelectedRow = rowIndex;
             }
+            SceneSelectionChanged?.Invoke();
         }
 
         // A row dropped on another takes its place in the script
@@ -746,16 +771,32 @@ namespace belleria.win.navigatorWindow
             GC.KeepAlive(this);
         }
 
-        // Shows one pane below the table
-        public void ShowPane(Pane pane)
+        // Shows one pane below the table, with its native owner made the first time
+        public unsafe void ShowPane(Pane pane)
         {
             HideAuxView();
             mNavigatorView.ShowAuxView();
             switch (pane)
             {
-                case Pane.CastList: mNavigatorView.CastListPanel.Visibility = Visibility.Visible; break;
-                case Pane.Tags: mNavigatorView.TagsPanel.Visibility = Visibility.Visible; break;
-                default: mNavigatorView.InclusivityPanel.Visibility = Visibility.Visible; break;
+                case Pane.CastList:
+                    if (mCastList == null)
+                        mCastList = wpf.FWPFNavCastListViewController.Create(mNavigatorView.CastListPanel, this);
+                    wpf.FWPFNavCastListViewController.GetPreview(mCastList->MPreview).Refresh();
+                    mNavigatorView.CastListPanel.ShowCastListPanel(260);
+                    break;
+                case Pane.Tags:
+                    if (mTags == null)
+                        mTags = wpf.FWPFNavTagsViewController.Create(mNavigatorView.TagsPanel, this);
+                    wpf.FWPFNavTagsViewController.GetPreview(mTags->MPreview).Refresh();
+                    mNavigatorView.TagsPanel.ShowTagsPanel(320);
+                    break;
+                default:
+                    if (mInclusivity == null)
+                        mInclusivity = wpf.FWPFInclusivityPanel.Create(mNavigatorView.InclusivityPanel, this);
+                    wpf.FWPFInclusivityPanel.FillTraits(mInclusivity);
+                    wpf.FWPFInclusivityPanel.Redraw(mInclusivity);
+                    mNavigatorView.InclusivityPanel.ShowInclusivityPanel(260);
+                    break;
             }
         }
     }
