@@ -83,7 +83,7 @@ namespace belleria.win.wpf
         public static Context* new_listitem_Context(FDBeat item, double scaleFactor)
         {
             var context = (Context*)@new((uint)sizeof(Context));
-            context->mItem = GCHandle.ToIntPtr(GCHandle.Alloc(item));
+            context->mItem = NativeSlot.Hold(item);
             context->mWidth = item.Width;
             context->mHeight = item.Height;
             context->mScaleFactor = scaleFactor;
@@ -96,7 +96,7 @@ namespace belleria.win.wpf
         public static Context* init_from_copy_listitem_Context(Context* target, Context* source)
         {
             *target = *source;
-            target->mItem = GCHandle.ToIntPtr(GCHandle.Alloc(GCHandle.FromIntPtr(source->mItem).Target));
+            target->mItem = NativeSlot.Hold(GCHandle.FromIntPtr(source->mItem).Target);
             target->mFont = IntPtr.Zero;
             return target;
         }

@@ -32,8 +32,8 @@ namespace belleria.win.wpf
         public static FWPFAssignVoicesController* Create(FDScript script)
         {
             var controller = (FWPFAssignVoicesController*)Marshal.AllocHGlobal(sizeof(FWPFAssignVoicesController));
-            controller->mScript = GCHandle.ToIntPtr(GCHandle.Alloc(script));
-            controller->mPrefs = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+            controller->mScript = NativeSlot.Hold(script);
+            controller->mPrefs = NativeSlot.Hold(null);
             controller->mPollResultsController = (FWPFPollResultsController*)Marshal.AllocHGlobal(sizeof(FWPFPollResultsController));
             *controller->mPollResultsController = default;
             InitCurrentMappings(controller);
@@ -42,8 +42,7 @@ namespace belleria.win.wpf
 
         public static void Destroy(FWPFAssignVoicesController* controller)
         {
-            GCHandle.FromIntPtr(controller->mScript).Free();
-            GCHandle.FromIntPtr(controller->mPrefs).Free();
+            NativeSlot.Free(controller->mScript, controller->mPrefs);
             Marshal.FreeHGlobal((IntPtr)controller->mPollResultsController);
             Marshal.FreeHGlobal((IntPtr)controller);
         }

@@ -161,12 +161,12 @@ namespace belleria.win.wpf
             boardView->mView.mDialogImp = dialogImp;
             var view = new BoardView();
             var window = new Window { Title = "Beat Board", Width = 900, Height = 650, Content = view };
-            dialogImp->mContentRoot.mHandle = GCHandle.ToIntPtr(GCHandle.Alloc(view));
-            dialogImp->mItems = GCHandle.ToIntPtr(GCHandle.Alloc(new Dictionary<string, ItemBox>()));
-            dialogImp->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            dialogImp->mBoards = GCHandle.ToIntPtr(GCHandle.Alloc(script.Boards));
+            dialogImp->mContentRoot.mHandle = NativeSlot.Hold(view);
+            dialogImp->mItems = NativeSlot.Hold(new Dictionary<string, ItemBox>());
+            dialogImp->mWindow = NativeSlot.Hold(window);
+            dialogImp->mBoards = NativeSlot.Hold(script.Boards);
             var handler = new BoardViewEventHandler(boardView);
-            dialogImp->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            dialogImp->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
             window.Closed += (sender, args) =>
             {
@@ -175,11 +175,7 @@ namespace belleria.win.wpf
                 {
                     item.Dispose();
                 }
-                GCHandle.FromIntPtr(dialogImp->mContentRoot.mHandle).Free();
-                GCHandle.FromIntPtr(dialogImp->mItems).Free();
-                GCHandle.FromIntPtr(dialogImp->mWindow).Free();
-                GCHandle.FromIntPtr(dialogImp->mBoards).Free();
-                GCHandle.FromIntPtr(dialogImp->mHandler).Free();
+                NativeSlot.Free(dialogImp->mContentRoot.mHandle, dialogImp->mItems, dialogImp->mWindow, dialogImp->mBoards, dialogImp->mHandler);
                 Marshal.FreeHGlobal((IntPtr)dialogImp);
                 Marshal.FreeHGlobal((IntPtr)boardView);
             };

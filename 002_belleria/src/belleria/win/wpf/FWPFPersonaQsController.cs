@@ -22,16 +22,15 @@ namespace belleria.win.wpf
             var controller = (FWPFPersonaQsController*)Marshal.AllocHGlobal(sizeof(FWPFPersonaQsController));
             var window = new PersonaQs();
             var handler = new FWPFPersonaQsEventHandler(controller, window);
-            controller->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            controller->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            controller->mWindow = NativeSlot.Hold(window);
+            controller->mHandler = NativeSlot.Hold(handler);
             window.EventHandler = handler;
             window.Title = handler.DialogTitle;
             window.Name = handler.DialogName;
             // The questionnaire stays on top of the window it was opened from.
             new WindowInteropHelper(window).Owner = handler.OwnerWindow;
             FWPFDisplayMgr.ShowDialog(window);
-            GCHandle.FromIntPtr(controller->mWindow).Free();
-            GCHandle.FromIntPtr(controller->mHandler).Free();
+            NativeSlot.Free(controller->mWindow, controller->mHandler);
             Marshal.FreeHGlobal((IntPtr)controller);
         }
 

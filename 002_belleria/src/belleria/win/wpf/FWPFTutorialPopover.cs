@@ -59,14 +59,13 @@ namespace belleria.win.wpf
             Enum.TryParse(Properties.Settings.Default.PersonaFormat, out format);
             var popover = new NorlaNix.TutorialPopover(LoadTutorials(kTutorialFile), (int)format);
             var handler = new FWPFTutorialPopoverEventHandler(owner, popover, documentWindow);
-            owner->mPopover = GCHandle.ToIntPtr(GCHandle.Alloc(popover));
-            owner->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            owner->mPopover = NativeSlot.Hold(popover);
+            owner->mHandler = NativeSlot.Hold(handler);
             popover.TutorialDelegate = handler;
             new WindowInteropHelper(popover).Owner = new WindowInteropHelper(documentWindow).Handle;
             popover.Closed += (sender, args) =>
             {
-                GCHandle.FromIntPtr(owner->mPopover).Free();
-                GCHandle.FromIntPtr(owner->mHandler).Free();
+                NativeSlot.Free(owner->mPopover, owner->mHandler);
                 Marshal.FreeHGlobal((IntPtr)owner);
             };
             popover.Show();

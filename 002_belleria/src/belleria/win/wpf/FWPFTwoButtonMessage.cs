@@ -23,8 +23,8 @@ namespace belleria.win.wpf
             window.OkButtonTextBlock.Text = subscribeText;
             window.CancelButtonTextBlock.Text = readerModeText;
             var handler = new FWPFTwoButtonMessageEventHandler(window, message);
-            message->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            message->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            message->mWindow = NativeSlot.Hold(window);
+            message->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
         }
 
@@ -40,8 +40,7 @@ namespace belleria.win.wpf
 
         public static void Destroy(FWPFTwoButtonMessage* message)
         {
-            GCHandle.FromIntPtr(message->mWindow).Free();
-            GCHandle.FromIntPtr(message->mHandler).Free();
+            NativeSlot.Free(message->mWindow, message->mHandler);
             Marshal.FreeHGlobal((IntPtr)message);
         }
     }

@@ -52,8 +52,8 @@ namespace belleria.win.wpf
             window.SuppressionCheckBox.Content = suppressionText;
             window.SuppressionCheckBox.Visibility = suppressionText == null ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
             var handler = new MessageBoxEventHandler(window, box);
-            box->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            box->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            box->mWindow = NativeSlot.Hold(window);
+            box->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
             return box;
         }
@@ -103,8 +103,7 @@ namespace belleria.win.wpf
 
         public static void Destroy(MessageBox* box)
         {
-            GCHandle.FromIntPtr(box->mWindow).Free();
-            GCHandle.FromIntPtr(box->mHandler).Free();
+            NativeSlot.Free(box->mWindow, box->mHandler);
             Marshal.FreeHGlobal((IntPtr)box);
         }
     }

@@ -91,7 +91,7 @@ namespace belleria.win.wpf
             var controller = (NavigatorViewController*)Marshal.AllocHGlobal(sizeof(NavigatorViewController));
             controller->mTable = (FDDynamicTable*)Marshal.AllocHGlobal(sizeof(FDDynamicTable));
             *controller->mTable = default;
-            controller->mTable->mModel = GCHandle.ToIntPtr(GCHandle.Alloc(new FDNavigatorModel(script)));
+            controller->mTable->mModel = NativeSlot.Hold(new FDNavigatorModel(script));
             var window = new NorlaNix.Navigator();
             // The add-tab menu holds the tab kinds; the handler wires its items.
             var addTabMenu = ((System.Windows.Controls.Button)window.Resources["addTabButton"]).ContextMenu;
@@ -101,9 +101,9 @@ namespace belleria.win.wpf
             }
             var handler = new NavigatorWindowEventHandler(controller, window);
             window.EventHandler = handler;
-            controller->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            controller->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
-            controller->mTable->mView = GCHandle.ToIntPtr(GCHandle.Alloc(window));
+            controller->mWindow = NativeSlot.Hold(window);
+            controller->mHandler = NativeSlot.Hold(handler);
+            controller->mTable->mView = NativeSlot.Hold(window);
             handler.RegisterEvents();
             return controller;
         }

@@ -22,8 +22,8 @@ namespace belleria.win.wpf
             *dialog = default;
             var window = new NorlaNix.OnLaunch(false);
             var handler = new OnLaunchEventHandler(dialog, window);
-            dialog->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            dialog->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            dialog->mWindow = NativeSlot.Hold(window);
+            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
             // The owner goes with its window.
             window.Closed += (sender, args) => Destroy(dialog);
@@ -48,8 +48,7 @@ namespace belleria.win.wpf
 
         private static void Destroy(OnLaunchDialog* dialog)
         {
-            GCHandle.FromIntPtr(dialog->mWindow).Free();
-            GCHandle.FromIntPtr(dialog->mHandler).Free();
+            NativeSlot.Free(dialog->mWindow, dialog->mHandler);
             Marshal.FreeHGlobal((IntPtr)dialog);
         }
     }

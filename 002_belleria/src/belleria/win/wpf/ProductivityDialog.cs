@@ -53,15 +53,13 @@ namespace belleria.win.wpf
             }
             if (dialog->mDashboard != IntPtr.Zero)
             {
-                GCHandle.FromIntPtr(dialog->mDashboard).Free();
-                GCHandle.FromIntPtr(dialog->mHandler).Free();
-                GCHandle.FromIntPtr(dialog->mController->mDashboard).Free();
+                NativeSlot.Free(dialog->mDashboard, dialog->mHandler, dialog->mController->mDashboard);
             }
             var dashboard = new NorlaNix.ProductivityDashboard();
             var handler = new ProductivityEventHandler(dashboard, dialog);
-            dialog->mDashboard = GCHandle.ToIntPtr(GCHandle.Alloc(dashboard));
-            dialog->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
-            dialog->mController->mDashboard = GCHandle.ToIntPtr(GCHandle.Alloc(dashboard));
+            dialog->mDashboard = NativeSlot.Hold(dashboard);
+            dialog->mHandler = NativeSlot.Hold(handler);
+            dialog->mController->mDashboard = NativeSlot.Hold(dashboard);
             dialog->mController->mController.mVisible = true;
             // The controller's delegate is attached before the window shows; Setup runs on the
             // shown window.
@@ -144,7 +142,7 @@ namespace belleria.win.wpf
         {
             var ui = new NorlaNix.ExportReportDialog();
             var impl = new ExportReportDlgPImpl { mUI = ui, mHandler = new ExportReportEventHandler(ui) };
-            dialog->mImpl = GCHandle.ToIntPtr(GCHandle.Alloc(impl));
+            dialog->mImpl = NativeSlot.Hold(impl);
             return dialog;
         }
 

@@ -78,8 +78,8 @@ namespace belleria.win.wpf
             dialog->mEdit = *revision;
             var ui = new NorlaNix.RevisionSetEditUI();
             var handler = new RevisionSetEventHandler(dialog, &dialog->mEdit, ui);
-            dialog->mUI = GCHandle.ToIntPtr(GCHandle.Alloc(ui));
-            dialog->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            dialog->mUI = NativeSlot.Hold(ui);
+            dialog->mHandler = NativeSlot.Hold(handler);
             handler.FillUI();
             handler.RegisterEvents();
             bool accepted = FWPFDisplayMgr.ShowDialog(ui);
@@ -87,8 +87,7 @@ namespace belleria.win.wpf
             {
                 *revision = dialog->mEdit;
             }
-            GCHandle.FromIntPtr(dialog->mUI).Free();
-            GCHandle.FromIntPtr(dialog->mHandler).Free();
+            NativeSlot.Free(dialog->mUI, dialog->mHandler);
             Marshal.FreeHGlobal((IntPtr)dialog);
             return accepted;
         }

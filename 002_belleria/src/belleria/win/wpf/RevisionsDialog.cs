@@ -34,9 +34,9 @@ namespace belleria.win.wpf
             FDRevisionMgr revisions = script.Revisions.Clone();
             var ui = new NorlaNix.RevisionsDialogUI();
             var handler = new RevisionsEventHandler(ui, dialog, revisions);
-            dialog->mUI = GCHandle.ToIntPtr(GCHandle.Alloc(ui));
-            dialog->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
-            dialog->mRevisions = GCHandle.ToIntPtr(GCHandle.Alloc(revisions));
+            dialog->mUI = NativeSlot.Hold(ui);
+            dialog->mHandler = NativeSlot.Hold(handler);
+            dialog->mRevisions = NativeSlot.Hold(revisions);
             handler.RegisterEvents();
             bool accepted = FWPFDisplayMgr.ShowDialog(ui);
             if (accepted)
@@ -44,9 +44,7 @@ namespace belleria.win.wpf
                 script.Revisions = revisions;
             }
             ui.SaveSettings();
-            GCHandle.FromIntPtr(dialog->mUI).Free();
-            GCHandle.FromIntPtr(dialog->mHandler).Free();
-            GCHandle.FromIntPtr(dialog->mRevisions).Free();
+            NativeSlot.Free(dialog->mUI, dialog->mHandler, dialog->mRevisions);
             Marshal.FreeHGlobal((IntPtr)dialog);
             return accepted;
         }

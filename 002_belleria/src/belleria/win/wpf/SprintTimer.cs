@@ -22,7 +22,7 @@ namespace belleria.win.wpf
         public static SprintTimer* Create()
         {
             var timer = (SprintTimer*)Marshal.AllocHGlobal(sizeof(SprintTimer));
-            timer->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(new SprintTimerEventHandler()));
+            timer->mHandler = NativeSlot.Hold(new SprintTimerEventHandler());
             return timer;
         }
 
@@ -96,15 +96,14 @@ namespace belleria.win.wpf
             dialog->mTimer = SprintTimer.Create();
             var window = new NorlaNix.SprintDialog();
             var handler = new SprintTimerDlgEventHandler(window, dialog, script);
-            dialog->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            dialog->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            dialog->mWindow = NativeSlot.Hold(window);
+            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
             window.Closed += (sender, args) =>
             {
                 handler.StopTicking();
                 SprintTimer.Destroy(dialog->mTimer);
-                GCHandle.FromIntPtr(dialog->mWindow).Free();
-                GCHandle.FromIntPtr(dialog->mHandler).Free();
+                NativeSlot.Free(dialog->mWindow, dialog->mHandler);
                 Marshal.FreeHGlobal((IntPtr)dialog);
             };
             window.Show();

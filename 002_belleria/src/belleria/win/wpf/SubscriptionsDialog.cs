@@ -17,12 +17,11 @@ namespace belleria.win.wpf
             var dialog = (SubscriptionsDialog*)Marshal.AllocHGlobal(sizeof(SubscriptionsDialog));
             var window = new NorlaNix.SubscriptionOptions();
             var handler = new SubscriptionsEventHandler(window);
-            dialog->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            dialog->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            dialog->mWindow = NativeSlot.Hold(window);
+            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
             FWPFDisplayMgr.ShowDialog(window);
-            GCHandle.FromIntPtr(dialog->mWindow).Free();
-            GCHandle.FromIntPtr(dialog->mHandler).Free();
+            NativeSlot.Free(dialog->mWindow, dialog->mHandler);
             Marshal.FreeHGlobal((IntPtr)dialog);
         }
     }

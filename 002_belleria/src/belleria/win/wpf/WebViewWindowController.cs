@@ -100,16 +100,15 @@ namespace belleria.win.wpf
                 mUserDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "GalmeLix", "WebView")
             };
             var windowDelegate = new WebViewWindowDelegate(controller);
-            controller->mHost.mWindowHandle = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            controller->mDelegateHandle = GCHandle.ToIntPtr(GCHandle.Alloc(windowDelegate));
+            controller->mHost.mWindowHandle = NativeSlot.Hold(window);
+            controller->mDelegateHandle = NativeSlot.Hold(windowDelegate);
             window.Closing += windowDelegate.mWindowClosingEventHandler;
             window.Closed += windowDelegate.mWindowClosedEventHandler;
             window.webView.NavigationStarting += windowDelegate.mNavStartingHandler;
             window.webView.NavigationCompleted += windowDelegate.mNavCompletedHandler;
             window.webView.CoreWebView2InitializationCompleted += windowDelegate.mInitCompletedHandler;
             FWPFDisplayMgr.ShowDialog(window);
-            GCHandle.FromIntPtr(controller->mHost.mWindowHandle).Free();
-            GCHandle.FromIntPtr(controller->mDelegateHandle).Free();
+            NativeSlot.Free(controller->mHost.mWindowHandle, controller->mDelegateHandle);
             controller->mWindowData.mInitialUri.Free();
             Marshal.FreeHGlobal((IntPtr)controller);
         }

@@ -52,12 +52,11 @@ namespace belleria.win.wpf
             var window = new NorlaNix.WhatsNew();
             var features = WhatsNewFeature.Load(Path.Combine(kDataFolder, "WhatsNew.txt"), Properties.Settings.Default.LearnMoreUrl);
             var handler = new WhatsNewEventHandler(dialog, window, features);
-            dialog->mWindow = GCHandle.ToIntPtr(GCHandle.Alloc(window));
-            dialog->mHandler = GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+            dialog->mWindow = NativeSlot.Hold(window);
+            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
             FWPFDisplayMgr.ShowDialog(window);
-            GCHandle.FromIntPtr(dialog->mWindow).Free();
-            GCHandle.FromIntPtr(dialog->mHandler).Free();
+            NativeSlot.Free(dialog->mWindow, dialog->mHandler);
             Marshal.FreeHGlobal((IntPtr)dialog);
             OnLaunchDialog.ShowOnLaunch(launchDialog);
         }
