@@ -85,6 +85,8 @@ namespace belleria.win.navigatorWindow
             mNavigatorView.ArePanelsInitialized = true;
             SetCurrentTab(model.CurrentTab.Uid);
             LoadTable();
+            // The zoom combo shows the slider's zoom once the window has loaded it.
+            mNavigatorView.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Loaded, new Action(UpdateZoomValues));
         }
 
         private void AddTabItem(NavTab tab)

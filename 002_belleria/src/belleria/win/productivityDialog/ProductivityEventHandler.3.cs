@@ -78,6 +78,7 @@ namespace belleria.win.productivityDialog
             if (mDelegate == null || mIsClosing)
                 return;
             mDelegate.RefreshBarChart(false);
+            UpdateValueTypeLabel();
             mUI.mainDateLabel.Content = mDelegate.GetDateRangeStr(mPrecision);
             UpdateTotalOrAvgValues();
             RefreshGoals();
