@@ -3,6 +3,7 @@ using System.Linq;
 using belleria.win.onLaunchDialog;
 using Xunit;
 
+[Collection("Settings")]
 public class ScriptTests
 {
     private const string kScript =
@@ -80,6 +81,18 @@ public class ScriptTests
         Assert.Equal("new.txt", RecentFileList.AddToTop(full, "new.txt")[0]);
 
         Assert.Equal(new[] { "a.txt", "c.txt" }, RecentFileList.Remove(new[] { "a.txt", "gone.txt", "c.txt" }, "gone.txt"));
+
+        // The list is kept in the program's settings.
+        try
+        {
+            RecentFileList.Save(list);
+            Assert.Equal(list, RecentFileList.Load());
+        }
+        finally
+        {
+            belleria.Properties.Settings.Default.Reset();
+        }
+        Assert.Empty(RecentFileList.Load());
 
         string existing = Path.GetTempFileName();
         var sources = RecentFileList.ToSources(new[] { existing, "/no/such/file.txt" });

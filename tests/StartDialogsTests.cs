@@ -7,6 +7,7 @@ using Xunit;
 using Settings = belleria.Properties.Settings;
 using GetMoreOutOfFD = belleria.win.wpf.GetMoreOutOfFD;
 
+[Collection("Settings")]
 public unsafe class StartDialogsTests
 {
     [Fact]
