@@ -233,14 +233,19 @@ namespace FDSQLite
         /// </summary>
         public DayOfWeek? GetPeakDay()
         {
-            var records = GetRecords(FDChartYAxisType.fdChartYAxisTypeWords, System.DateTime.MinValue, System.DateTime.MaxValue).Where(record => record.Value > 0).ToList();
+            var records = GetWordRecords();
             return records.Count == 0 ? (DayOfWeek?)null : records.GroupBy(record => record.Key.DayOfWeek).OrderByDescending(group => group.Sum(record => record.Value)).First().Key;
         }
 
         public int? GetPeakHour()
         {
-            var records = GetRecords(FDChartYAxisType.fdChartYAxisTypeWords, System.DateTime.MinValue, System.DateTime.MaxValue).Where(record => record.Value > 0).ToList();
+            var records = GetWordRecords();
             return records.Count == 0 ? (int?)null : records.GroupBy(record => record.Key.Hour).OrderByDescending(group => group.Sum(record => record.Value)).First().Key;
+        }
+
+        private List<KeyValuePair<System.DateTime, double>> GetWordRecords()
+        {
+            return GetRecords(FDChartYAxisType.fdChartYAxisTypeWords, System.DateTime.MinValue, System.DateTime.MaxValue).Where(record => record.Value > 0).ToList();
         }
 
         public Dictionary<int, FWProductivityGoal> LoadGoals()

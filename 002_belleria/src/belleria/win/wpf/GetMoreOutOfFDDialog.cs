@@ -71,11 +71,8 @@ namespace belleria.win.wpf
             var dialog = (GetMoreOutOfFDDialog*)Marshal.AllocHGlobal(sizeof(GetMoreOutOfFDDialog));
             var window = new NorlaNix.GetMoreOutOfFD();
             var handler = new GetMoreOutOfFDDialogEventHandler(window);
-            dialog->mWindow = NativeSlot.Hold(window);
-            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
-            FWPFDisplayMgr.ShowDialog(window);
-            NativeSlot.Free(dialog->mWindow, dialog->mHandler);
+            NativeSlot.ShowModal(&dialog->mWindow, &dialog->mHandler, window, handler);
             Marshal.FreeHGlobal((IntPtr)dialog);
         }
     }

@@ -11,6 +11,18 @@ namespace belleria.win.wpf
     {
         public static IntPtr Hold(object target) => GCHandle.ToIntPtr(GCHandle.Alloc(target));
 
+        /// <summary>
+        /// Holds a window and its handler in an owner's two slots while the window shows
+        /// modally, then frees the slots.
+        /// </summary>
+        public static unsafe void ShowModal(IntPtr* windowSlot, IntPtr* handlerSlot, System.Windows.Window window, object handler)
+        {
+            *windowSlot = Hold(window);
+            *handlerSlot = Hold(handler);
+            FWPFDisplayMgr.ShowDialog(window);
+            Free(*windowSlot, *handlerSlot);
+        }
+
         public static void Free(params IntPtr[] slots)
         {
             foreach (IntPtr slot in slots)

@@ -17,11 +17,8 @@ namespace belleria.win.wpf
             var dialog = (SubscriptionsDialog*)Marshal.AllocHGlobal(sizeof(SubscriptionsDialog));
             var window = new NorlaNix.SubscriptionOptions();
             var handler = new SubscriptionsEventHandler(window);
-            dialog->mWindow = NativeSlot.Hold(window);
-            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
-            FWPFDisplayMgr.ShowDialog(window);
-            NativeSlot.Free(dialog->mWindow, dialog->mHandler);
+            NativeSlot.ShowModal(&dialog->mWindow, &dialog->mHandler, window, handler);
             Marshal.FreeHGlobal((IntPtr)dialog);
         }
     }

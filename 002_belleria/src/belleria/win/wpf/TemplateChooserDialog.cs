@@ -56,11 +56,8 @@ namespace belleria.win.wpf
             var dialog = (TemplateChooserDialog*)Marshal.AllocHGlobal(sizeof(TemplateChooserDialog));
             var window = new NorlaNix.TemplateChooser();
             var handler = new TemplateChooserEventHandler(window);
-            dialog->mWindow = NativeSlot.Hold(window);
-            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
-            FWPFDisplayMgr.ShowDialog(window);
-            NativeSlot.Free(dialog->mWindow, dialog->mHandler);
+            NativeSlot.ShowModal(&dialog->mWindow, &dialog->mHandler, window, handler);
             Marshal.FreeHGlobal((IntPtr)dialog);
         }
     }

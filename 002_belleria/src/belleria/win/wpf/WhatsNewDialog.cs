@@ -52,11 +52,8 @@ namespace belleria.win.wpf
             var window = new NorlaNix.WhatsNew();
             var features = WhatsNewFeature.Load(Path.Combine(kDataFolder, "WhatsNew.txt"), Properties.Settings.Default.LearnMoreUrl);
             var handler = new WhatsNewEventHandler(dialog, window, features);
-            dialog->mWindow = NativeSlot.Hold(window);
-            dialog->mHandler = NativeSlot.Hold(handler);
             handler.RegisterEvents();
-            FWPFDisplayMgr.ShowDialog(window);
-            NativeSlot.Free(dialog->mWindow, dialog->mHandler);
+            NativeSlot.ShowModal(&dialog->mWindow, &dialog->mHandler, window, handler);
             Marshal.FreeHGlobal((IntPtr)dialog);
             OnLaunchDialog.ShowOnLaunch(launchDialog);
         }
