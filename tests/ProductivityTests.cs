@@ -81,6 +81,12 @@ public unsafe class ProductivityTests : IDisposable
         Assert.Equal(12, months.Length);
         Assert.Equal(750, months[11]);
         Assert.Equal(62.5, FDProductivityDashboardController.GetAverageOrTotal(&controller, mStore, kNow));
+
+        // The exported table names the metric as its tab shows it, then a line a bucket.
+        string[] table = FDProductivityDashboardController.GetTableLines(&controller, mStore, kNow);
+        Assert.Equal("Date\tWords", table[0]);
+        Assert.Equal(13, table.Length);
+        Assert.EndsWith("\t750", table[12]);
     }
 
     [Fact]

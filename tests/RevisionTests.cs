@@ -1,4 +1,5 @@
 using belleria.win.wpf;
+using belleria.win.wpf.revSetEdit;
 using Xunit;
 
 public class RevisionTests
@@ -42,6 +43,18 @@ public class RevisionTests
         // The last set stays.
         RevisionsDialog.RemoveSet(revisions, 0);
         Assert.Single(revisions.Sets);
+    }
+
+    [Fact]
+    public void UnderlineStyleReplacesTheOtherAndUncheckingClearsAll()
+    {
+        const int bold = (int)FDRevisionTextFormatting.kRevisionSetTextFormatBold;
+        int dash = bold | (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineDash;
+        // Unchecked (-1): no underline bit is left, the other formatting stays.
+        Assert.Equal(bold, RevisionSetEventHandler.UnderlineFormatting(dash, (FDRevisionMgr.UnderlineStyleType)(-1)));
+        // Checked again: the single style alone.
+        Assert.Equal(bold | (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineSingle,
+            RevisionSetEventHandler.UnderlineFormatting(dash, FDRevisionMgr.UnderlineStyleType.kUnderlineStyleSingle));
     }
 
     [Fact]

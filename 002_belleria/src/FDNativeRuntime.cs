@@ -142,10 +142,7 @@ public static unsafe class FDNativeRuntime
         var dialog = new Microsoft.Win32.SaveFileDialog { Filter = "Table (*.txt)|*.txt", FileName = "Writing Stats.txt" };
         if (dialog.ShowDialog() != true)
             return;
-        string[] labels = FDProductivityDashboardController.GetBucketLabels(controller, DateTime.Now);
-        double[] values = FDProductivityDashboardController.GetVisibleValues(controller, FDProductivityStore.Default, DateTime.Now);
-        File.WriteAllLines(dialog.FileName, new[] { "Date\t" + controller->mYAxis }
-            .Concat(labels.Select((label, i) => label + "\t" + values[i].ToString(System.Globalization.CultureInfo.InvariantCulture))));
+        File.WriteAllLines(dialog.FileName, FDProductivityDashboardController.GetTableLines(controller, FDProductivityStore.Default, DateTime.Now));
     }
 }
 

@@ -28,6 +28,10 @@ public unsafe struct FDProductivityDashboardController
 {
     public const int kPages = 12;
     public const double kChartHeight = 160;
+    /// <summary>
+    /// The metrics' names as the dashboard's metric tabs show them, by FDChartYAxisType.
+    /// </summary>
+    public static readonly string[] kYAxisNames = { "Pages", "Words", "Time" };
 
     public FDChartXAxisType mXAxis;
     public FDChartYAxisType mYAxis;
@@ -161,6 +165,18 @@ public unsafe struct FDProductivityDashboardController
         System.DateTime start = GetPeriod(controller->mXAxis, controller->mPage, now, out int count, out Precision bucket);
         string format = bucket == Precision.Hour ? "g" : bucket == Precision.Month ? "MMM yyyy" : "d";
         return Enumerable.Range(0, count).Select(i => FDProductivityStore.Advance(start, i, bucket).ToString(format, CultureInfo.CurrentCulture)).ToArray();
+    }
+
+    /// <summary>
+    /// The table export's lines: a header naming the metric as the dashboard's metric tab shows
+    /// it, then each bucket's label and value, tab-separated.
+    /// </summary>
+    public static string[] GetTableLines(FDProductivityDashboardController* controller, FDProductivityStore store, System.DateTime now)
+    {
+        string[] labels = GetBucketLabels(controller, now);
+        double[] values = GetVisibleValues(controller, store, now);
+        return new[] { "Date\t" + kYAxisNames[(int)controller->mYAxis] }
+            .Concat(labels.Select((label, i) => label + "\t" + values[i].ToString(CultureInfo.InvariantCulture))).ToArray();
     }
 
     /// <summary>

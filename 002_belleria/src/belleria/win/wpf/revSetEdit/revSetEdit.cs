@@ -131,8 +131,8 @@ namespace belleria.win.wpf.revSetEdit {
                 }
             }
             else {
-                // Index -1 leaves the combo empty; OnUnderlineSelectionChanged then clears no bits
-                // and sets none.
+                // Index -1 leaves the combo empty; OnUnderlineSelectionChanged then clears the
+                // underline bits and sets none.
                 mUI.cmbUnderlineStyle.SelectedIndex = -1;
             }
         }
@@ -155,16 +155,15 @@ namespace belleria.win.wpf.revSetEdit {
             // Relies on the combo's item order matching UnderlineStyleType; -1 means nothing is
             // selected.
             var index = (FDRevisionMgr.UnderlineStyleType)((System.Windows.Controls.Primitives.Selector)sender).SelectedIndex;
-            int textFormatting;
-            textFormatting = GetRevisionSetTextFormatting(mRevisionObject);
-            // Remove all under styles, since under must be checked earlier anyway
-            if ((int)index > -1) {
-                // Clears all three underline bits first so at most one style is stored; e.g.
-                // switching from dash to double leaves only the double bit.
-                textFormatting &= ~((int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineSingle | (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineDash | (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineDouble);
-            }
-            // An index of -1 or any other value matches no case, so the formatting is written back
-            // unchanged.
+            SetRevisionSetTextFormatting(mRevisionObject, UnderlineFormatting(GetRevisionSetTextFormatting(mRevisionObject), index));
+        }
+
+        /// <summary>
+        /// The formatting with the underline style of the combo's index: all three underline bits
+        /// are cleared first, so at most one style is stored; -1 (unchecked) sets none.
+        /// </summary>
+        public static int UnderlineFormatting(int textFormatting, FDRevisionMgr.UnderlineStyleType index) {
+            textFormatting &= ~((int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineSingle | (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineDash | (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineDouble);
             switch (index) {
             case FDRevisionMgr.UnderlineStyleType.kUnderlineStyleSingle:
                 textFormatting |= (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineSingle;
@@ -176,7 +175,7 @@ namespace belleria.win.wpf.revSetEdit {
                 textFormatting |= (int)FDRevisionTextFormatting.kRevisionSetTextFormatUnderlineDouble;
                 break;
             }
-            SetRevisionSetTextFormatting(mRevisionObject, textFormatting);
+            return textFormatting;
         }
 
         public void OnClickedOK(object sender, RoutedEventArgs args) {
