@@ -99,7 +99,10 @@ public unsafe class NavigatorTests
 
         // The kitchen scene, with its note, moves to the hall's place.
         model.SetCell(model.GetRows()[1], FDNavigatorModel.kSummary, "kitchen");
+        string shown = null;
+        model.Script.Changed += () => shown = model.Script.Text;
         Assert.True(model.MoveRow(1, 4));
+        Assert.Equal(model.Script.Text, shown);
         Assert.Equal(new[] { "", "EXT. GARDEN - NIGHT", "INT. HALL - DAY", "INT. KITCHEN - DAY", "" }, Headings(model));
         Assert.Equal("kitchen", model.GetCellText(model.GetRows()[3], FDNavigatorModel.kSummary));
         Assert.StartsWith("EXT. GARDEN - NIGHT", model.Script.Text);
@@ -136,6 +139,9 @@ public unsafe class NavigatorTests
         Assert.Equal(new[] { 2, 0 }, FDNavigatorModel.NextCell(2, 0, FDDynamicTable.Direction.Left, 5, 4));
         Assert.Equal(new[] { 2, 3 }, FDNavigatorModel.NextCell(2, 3, FDDynamicTable.Direction.Right, 5, 4));
         Assert.Equal(new[] { 3, 3 }, FDNavigatorModel.NextCell(2, 3, FDDynamicTable.Direction.Down, 5, 4));
+        // A move already made past an edge is brought back inside.
+        Assert.Equal(new[] { 0, 3 }, FDNavigatorModel.NextCell(-1, 4, FDDynamicTable.Direction.Stay, 5, 4));
+        Assert.Equal(new[] { 4, 0 }, FDNavigatorModel.NextCell(5, -1, FDDynamicTable.Direction.Stay, 5, 4));
 
         Assert.Equal(112, (int)Marshal.OffsetOf<FDDynamicTable>(nameof(FDDynamicTable.mNextPageRecommendation)));
         var table = new FDDynamicTable();

@@ -35,6 +35,7 @@ public class FDDocumentWindow : Window
     public FDScript Script { get; private set; }
 
     private readonly TextBox mTextBox;
+    private bool mShowingScript;
 
     public FDDocumentWindow(FDScript script)
     {
@@ -66,10 +67,21 @@ public class FDDocumentWindow : Window
         var recorder = new FDSQLite.FDActivityRecorder(FDSQLite.FDProductivityStore.Default, script.WordCount, script.PageCount);
         mTextBox.TextChanged += (sender, args) =>
         {
+            if (mShowingScript)
+                return;
             Script.Text = mTextBox.Text;
             recorder.RecordEdit(DateTime.Now, Script.WordCount, Script.PageCount, belleria.Properties.Settings.Default.InactivityThresholdMinutes);
         };
         Closed += (sender, args) => recorder.Flush();
+        // A change made elsewhere (a navigator row move) shows here; it is not typing.
+        script.Changed += () =>
+        {
+            if (mTextBox.Text == Script.Text)
+                return;
+            mShowingScript = true;
+            mTextBox.Text = Script.Text;
+            mShowingScript = false;
+        };
 
         var panel = new DockPanel();
         panel.Children.Add(menu);

@@ -47,10 +47,24 @@ namespace belleria.win.navigatorWindow
             table->mContextMenu = GCHandle.ToIntPtr(GCHandle.Alloc(menu));
         }
 
+        /// <summary>
+        /// Makes the cell, kept inside the table, the grid's current cell; while the grid holds the
+        /// keyboard focus, the cell takes it, so its editor does when the row opens for editing.
+        /// </summary>
         public static void SelectTableCell(FDDynamicTable* table, int row, int column)
         {
-            table->mSelectedRow = row;
-            table->mSelectedColumn = column;
+            NorlaNix.Navigator view = GetView(table);
+            DataGrid grid = view.dynamicTableView;
+            int[] cell = FDNavigatorModel.NextCell(row, column, FDDynamicTable.Direction.Stay, grid.Items.Count, grid.Columns.Count);
+            table->mSelectedRow = cell[0];
+            table->mSelectedColumn = cell[1];
+            if (grid.Items.Count == 0)
+                return;
+            DataGridColumn current = grid.ColumnFromDisplayIndex(cell[1]);
+            if (grid.CurrentItem != grid.Items[cell[0]] || grid.CurrentColumn != current)
+                grid.CurrentCell = new DataGridCellInfo(grid.Items[cell[0]], current);
+            if (grid.IsKeyboardFocusWithin && grid.ItemContainerGenerator.ContainerFromIndex(cell[0]) is DataGridRow rowContainer)
+                view.GetDataGridCell(rowContainer, grid.Columns.IndexOf(current))?.Focus();
         }
 
         /// <summary>

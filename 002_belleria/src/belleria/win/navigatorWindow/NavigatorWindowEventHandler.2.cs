@@ -96,8 +96,6 @@ namespace belleria.win.navigatorWindow
             // The tab's menu: Close removes the tab.
             var close = new MenuItem { Name = "Close", Header = "Close" };
             close.Click += OnClickedContextMenuItem;
-            string uid = tab.Uid;
-            close.Click += (sender, args) => Model.DeleteTab(uid);
             item.ContextMenu = new ContextMenu();
             item.ContextMenu.Items.Add(close);
         }
@@ -259,10 +257,16 @@ namespace belleria.win.navigatorWindow
             IsHeaderEditing = false;
         }
 
-        // The tab's delete button removes it; the last tab stays
         public virtual void OnTabDeleteClick(object sender, RoutedEventArgs args)
         {
-            if (NorlaNix.Navigator.FindParent<TabItem>((DependencyObject)sender) is not TabItem tab || !Model.DeleteTab(tab.Uid))
+            if (NorlaNix.Navigator.FindParent<TabItem>((DependencyObject)sender) is TabItem tab)
+                DeleteTab(tab);
+        }
+
+        // The tab's delete button and its menu's Close remove it; the last tab stays
+        private void DeleteTab(TabItem tab)
+        {
+            if (!Model.DeleteTab(tab.Uid))
                 return;
             mNavigatorView.actionTabs.Items.Remove(tab);
             SetCurrentTab(Model.CurrentTab.Uid);
@@ -455,7 +459,8 @@ namespace belleria.win.navigatorWindow
                 string column = (string)args.Column.Header;
                 if (Model.FindColumn(column)?.Type != Column.DataType.kColor)
                 {
-                    Model.SetCell(row, column, RtfToText(value));
+                    // A check box's mark is written as it is, a text editor's RTF as its text
+                    Model.SetCell(row, column, value is bool ? value : RtfToText(value));
                 }
             }
             mNavigatorView.Dispatcher.BeginInvoke(new Action(ActivateRowOnPostNavigation));
@@ -467,6 +472,9 @@ namespace belleria.win.navigatorWindow
             if (NorlaNix.Navigator.FindParent<DataGridCell>(checkBox) is DataGridCell cell && GetRow(mNavigatorView.GetRowIndexFromCell(cell)) is NavRow row)
             {
                 Model.SetCell(row, (string)cell.Column.Header, checkBox.IsChecked == true);
+                // The row's data keeps the mark, as the cell's binding writes nothing back
+                var data = (IDictionary<string, object>)mNavigatorView.TableData[mNavigatorView.GetRowIndexFromCell(cell)];
+                mNavigatorView.AddColumnDataToRow(data, cell.Column, checkBox.IsChecked == true);
             }
         }
 

@@ -477,10 +477,10 @@ namespace belleria.win.navigatorWindow
                 TabItem? tab = (((item.Parent as ContextMenu)?.PlacementTarget) as TabItem);
                 string closeMenuItem = "Close";
                 // Only the item named "Close" acts. It removes the tab the context menu was opened
-                // on, and does nothing if that target is not a TabItem.
+                // on, as its delete button does, and does nothing if that target is not a TabItem.
                 if (item.Name == closeMenuItem && tab != null)
                 {
-                    mNavigatorView.actionTabs!.Items.Remove(tab);
+                    DeleteTab(tab);
                 }
             }
         }
@@ -831,6 +831,8 @@ namespace belleria.win.navigatorWindow
 
             // Make sure dynamic table thinks we swapped rows so we have the correct new cell in edit mode
             SelectTableCell(dynamicTable, selectedRowIndex, selectedColumnDisplayIndex);
+            // The table keeps the move inside it
+            selectedRowIndex = dynamicTable->mSelectedRow;
 
             // Activate new cell
             row = (DataGridRow)dataGrid.ItemContainerGenerator.ContainerFromIndex(selectedRowIndex);
