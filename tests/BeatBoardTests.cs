@@ -26,6 +26,22 @@ public class BeatBoardTests
     }
 
     [Fact]
+    public void DropsKeepWhereTheBeatWasHeld()
+    {
+        FDBeatBoard board = new FDScript().Boards.ActiveBoard;
+        FDBeat first = board.AddBeat(100, 100);
+        FDBeat second = board.AddBeat(300, 100);
+        // Held 30, 20 from its corner: a short move over its own place.
+        Assert.Equal(new double[] { 104, 100 }, FDCoreUtils.GetDropPosition(134, 120, 30, 20));
+        // Over another beat it takes that beat's place.
+        double[] position = FDCoreUtils.GetDropPosition(330, 120, 30, 20);
+        Assert.True(board.MoveBeat(first.Id, position[0], position[1]));
+        Assert.Equal(second.X, board.FindBeat(first.Id).X);
+        // Near the board's edge it stays on the board.
+        Assert.Equal(new double[] { 0, 0 }, FDCoreUtils.GetDropPosition(10, 5, 30, 20));
+    }
+
+    [Fact]
     public void BoardsSwitch()
     {
         var boards = new FDScript().Boards;

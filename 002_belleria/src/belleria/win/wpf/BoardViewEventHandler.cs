@@ -113,15 +113,6 @@ namespace belleria.win.wpf
         private double Zoom => ZoomSlider.Value;
 
         /// <summary>
-        /// Where a beat lands when dropped: the drop point less where it was held, kept on the
-        /// board.
-        /// </summary>
-        public static Point GetDropPosition(Point drop, Point grabOffset)
-        {
-            return new Point(Math.Max(0, drop.X - grabOffset.X), Math.Max(0, drop.Y - grabOffset.Y));
-        }
-
-        /// <summary>
         /// Wires the board's events as the native view did, draws the grid, fills the selector
         /// and shows the active board.
         /// </summary>
@@ -133,11 +124,16 @@ namespace belleria.win.wpf
             drawingView.MouseRightButtonDown += BoardMouseDownRight;
             drawingView.MouseRightButtonUp += BoardMouseUpRight;
             drawingView.MouseMove += BoardMouseMove;
-            drawingView.AllowDrop = true;
-            drawingView.Drop += BoardDrop;
-            drawingView.DragOver += BoardDragOver;
-            drawingView.GiveFeedback += BoardGiveFeedback;
-            drawingView.QueryContinueDrag += BoardQueryContinueDragEvent;
+            // A beat drops on the board or on a beat, its own place too; the dragged beat, in the
+            // beats' canvas, is asked for the drag's cursor and whether the drag goes on.
+            foreach (Canvas dropTarget in new[] { drawingView, ItemCanvas })
+            {
+                dropTarget.AllowDrop = true;
+                dropTarget.Drop += BoardDrop;
+                dropTarget.DragOver += BoardDragOver;
+            }
+            ItemCanvas.GiveFeedback += BoardGiveFeedback;
+            ItemCanvas.QueryContinueDrag += BoardQueryContinueDragEvent;
             ((ScrollViewer)View.FindName("scrollViewer")).ScrollChanged += ScrollChanged;
             ZoomSlider.ValueChanged += ZoomLevelChanged;
             ((ComboBox)View.FindName("boardSelector")).SelectionChanged += BoardSelectionChanged;
@@ -333,9 +329,12 @@ namespace belleria.win.wpf
             mDragIcon = new SafeIconHandle(renderer.TransparentBitmap.GetHicon());
             mDragCursor = CursorInteropHelper.Create(mDragIcon);
             // The frame's rectangle is where the beat was held and its size.
-            var frame = new DragImageFrame(BitmapFrame.Create(renderer.ConvertBitmapToBitmapImage()), new Rect(mPressPoint, item.RenderSize), item.Beat.Id);
+            var frame = new DragImageFrame(null, new Rect(mPressPoint, item.RenderSize), item.Beat.Id);
             item.Opacity = kDragOpacity;
+            // The rendered beat is the cursor for the whole drag; the normal one comes back after.
+            Mouse.OverrideCursor = mDragCursor;
             DragDrop.DoDragDrop(item, new DataObject(typeof(DragImageFrame), frame), DragDropEffects.Move);
+            Mouse.OverrideCursor = null;
             item.Opacity = 1;
             mDragCursor.Dispose();
             mDragCursor = null;
@@ -347,10 +346,12 @@ namespace belleria.win.wpf
         {
             if (!(e.Data.GetData(typeof(DragImageFrame)) is DragImageFrame frame) || !Items.TryGetValue(frame.ItemID, out ItemBox item))
                 return;
-            Point position = GetDropPosition(e.GetPosition(ItemCanvas), ((Rect)frame.ItemRect).TopLeft);
-            Boards.ActiveBoard.MoveBeat(frame.ItemID, position.X, position.Y);
-            Canvas.SetLeft(item, position.X);
-            Canvas.SetTop(item, position.Y);
+            Point drop = e.GetPosition(ItemCanvas);
+            Point grab = ((Rect)frame.ItemRect).TopLeft;
+            double[] position = FDCoreUtils.GetDropPosition(drop.X, drop.Y, grab.X, grab.Y);
+            Boards.ActiveBoard.MoveBeat(frame.ItemID, position[0], position[1]);
+            Canvas.SetLeft(item, position[0]);
+            Canvas.SetTop(item, position[1]);
             UpdateBoardSize();
             e.Handled = true;
         }

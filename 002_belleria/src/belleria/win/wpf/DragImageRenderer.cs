@@ -59,14 +59,20 @@ class DragImageRenderer : UserControl
   }
 
  /// <summary>
- /// Draws the item as the drag image, at the renderer's scale and the screen's DPI, and keeps
- /// its size as the desired size.
+ /// Draws the item itself, at the origin, as the drag image, at the renderer's scale and the
+ /// screen's DPI, and keeps its size as the desired size.
  /// </summary>
  public void Render (FrameworkElement item)
   {
    double scale = mScaleFactor * mDpi / 96.0;
    var target = new RenderTargetBitmap((int)Math.Ceiling(item.ActualWidth * scale), (int)Math.Ceiling(item.ActualHeight * scale), mDpi, mDpi, System.Windows.Media.PixelFormats.Pbgra32);
-   target.Render (item);
+   var visual = new System.Windows.Media.DrawingVisual();
+   using (System.Windows.Media.DrawingContext context = visual.RenderOpen())
+    {
+     context.PushTransform (new System.Windows.Media.ScaleTransform(mScaleFactor, mScaleFactor));
+     context.DrawRectangle (new System.Windows.Media.VisualBrush(item), null, new Rect(0, 0, item.ActualWidth, item.ActualHeight));
+    }
+   target.Render (visual);
    var encoder = new PngBitmapEncoder();
    encoder.Frames.Add (BitmapFrame.Create(target));
    var stream = new MemoryStream();

@@ -84,6 +84,15 @@ public static class FDCoreUtils
     }
 
     /// <summary>
+    /// Where a beat dropped at a board point lands: the point less where the beat was held, kept
+    /// on the board; x, then y.
+    /// </summary>
+    public static double[] GetDropPosition(double dropX, double dropY, double grabX, double grabY)
+    {
+        return new[] { Math.Max(0, dropX - grabX), Math.Max(0, dropY - grabY) };
+    }
+
+    /// <summary>
     /// The screen's dots per inch, the same for every step.
     /// </summary>
     public static double FDGetParamDpi(FDDpiSteps step)
