@@ -101,4 +101,27 @@ public class ScriptTests
         Assert.Equal("", sources[1].mDate);
         File.Delete(existing);
     }
+
+    [Fact]
+    public void LastOpenFilesAreKeptAndReadBackWhileChecked()
+    {
+        string existing = Path.GetTempFileName();
+        var settings = belleria.Properties.Settings.Default;
+        try
+        {
+            RecentFileList.Save(new[] { existing, "/no/such/file.txt" }, RecentFileList.kLastOpenFiles);
+            settings.Reload();
+            Assert.Empty(RecentFileList.LoadLastOpenFiles());
+            Assert.Empty(RecentFileList.Load());
+
+            // Checked: the files still there open, a missing one is skipped.
+            settings.LaunchWithLastOpenFiles = true;
+            Assert.Equal(new[] { existing }, RecentFileList.LoadLastOpenFiles());
+        }
+        finally
+        {
+            settings.Reset();
+            File.Delete(existing);
+        }
+    }
 }

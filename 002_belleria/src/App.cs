@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Windows;
+using belleria.win.onLaunchDialog;
 using belleria.win.wpf;
 
 namespace belleria
@@ -19,7 +21,17 @@ namespace belleria
             application.Startup += (sender, args) =>
             {
                 GetMoreOutOfFDDialog.ShowIfUnanswered();
-                OnLaunchDialog.ShowOnLaunch(OnLaunchDialog.Create());
+                // With "Launch with last open files" checked, the scripts open when the program
+                // last ended open again in place of the launch window.
+                List<string> lastOpenFiles = RecentFileList.LoadLastOpenFiles();
+                foreach (string path in lastOpenFiles)
+                {
+                    FDDocumentWindow.Show(FDScript.Open(path));
+                }
+                if (lastOpenFiles.Count == 0)
+                {
+                    OnLaunchDialog.ShowOnLaunch(OnLaunchDialog.Create());
+                }
                 application.ShutdownMode = ShutdownMode.OnLastWindowClose;
                 // Closing the launch window with nothing opened from it ends the program.
                 if (application.Windows.Count == 0)

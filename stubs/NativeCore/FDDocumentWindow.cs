@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
@@ -23,7 +24,6 @@ public class FDDocumentWindow : Window
         new KeyValuePair<string, Action<FDDocumentWindow>>("Sprint Timer", window => belleria.win.wpf.SprintTimerDialog.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Assign Voices", window => belleria.win.wpf.FWPFAssignVoicesController.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Revisions", window => belleria.win.wpf.RevisionsDialog.Show(window.Script)),
-        new KeyValuePair<string, Action<FDDocumentWindow>>("Tutorial", window => belleria.win.wpf.FWPFTutorialPopover.Show(window)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Subscription", window => belleria.win.wpf.SubscribeAlertDialog.Show()),
     };
 
@@ -31,6 +31,17 @@ public class FDDocumentWindow : Window
     /// The document window last activated; the dialogs act on its script.
     /// </summary>
     public static FDDocumentWindow Active { get; private set; }
+
+    /// <summary>
+    /// The document windows open now, and whether the session is ending (closing them all).
+    /// </summary>
+    private static readonly List<FDDocumentWindow> sOpen = new List<FDDocumentWindow>();
+    private static bool sSessionEnding;
+
+    static FDDocumentWindow()
+    {
+        Application.Current.SessionEnding += (sender, args) => sSessionEnding = true;
+    }
 
     public FDScript Script { get; private set; }
 
@@ -91,6 +102,17 @@ public class FDDocumentWindow : Window
         Activated += (sender, args) => Active = this;
         Closed += (sender, args) => { if (Active == this) Active = null; };
         Active = this;
+
+        // The program keeps the scripts open when it ends: closing the last document window, or
+        // the session's end closing them all, leaves the list as it was.
+        sOpen.Add(this);
+        RememberOpenFiles();
+        Closed += (sender, args) =>
+        {
+            sOpen.Remove(this);
+            if (sOpen.Count > 0 && !sSessionEnding)
+                RememberOpenFiles();
+        };
     }
 
     /// <summary>
@@ -116,8 +138,15 @@ public class FDDocumentWindow : Window
                 return;
             Script.FilePath = dialog.FileName;
             UpdateTitle();
+            RememberOpenFiles();
         }
         Script.Save();
+    }
+
+    private static void RememberOpenFiles()
+    {
+        belleria.win.onLaunchDialog.RecentFileList.Save(sOpen.Where(window => window.Script.FilePath != null).Select(window => window.Script.FilePath),
+            belleria.win.onLaunchDialog.RecentFileList.kLastOpenFiles);
     }
 
     private void UpdateTitle()

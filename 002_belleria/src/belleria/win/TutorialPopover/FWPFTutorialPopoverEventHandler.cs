@@ -13,12 +13,14 @@ namespace belleria.win.TutorialPopover
         private unsafe FWPFTutorialPopover* mOwner;
         private NorlaNix.TutorialPopover mPopover;
         private Window mTarget;
+        private Window mBoard;
 
-        public unsafe FWPFTutorialPopoverEventHandler(FWPFTutorialPopover* owner, NorlaNix.TutorialPopover popover, Window target)
+        public unsafe FWPFTutorialPopoverEventHandler(FWPFTutorialPopover* owner, NorlaNix.TutorialPopover popover, Window target, Window board)
         {
             mOwner = owner;
             mPopover = popover;
             mTarget = target;
+            mBoard = board;
         }
 
         /// <summary>
@@ -45,10 +47,14 @@ namespace belleria.win.TutorialPopover
             }
         }
 
+        /// <summary>
+        /// The beat board's step points at the board window, the others at the document window.
+        /// </summary>
         public void PopOver(TutorialPopoverLocation location)
         {
             mPopover.UpdateLayout();
-            double[] position = Place(location, mTarget.Left, mTarget.Top, mTarget.ActualWidth, mTarget.ActualHeight,
+            Window target = location == TutorialPopoverLocation.BeatBoard ? mBoard : mTarget;
+            double[] position = Place(location, target.Left, target.Top, target.ActualWidth, target.ActualHeight,
                 mPopover.ActualWidth, mPopover.ActualHeight, out AnchorSide side);
             mPopover.Left = position[0];
             mPopover.Top = position[1];

@@ -14,11 +14,14 @@ using MessageBox = belleria.win.wpf.MessageBox;
 namespace belleria.win.onLaunchDialog
 {
     /// <summary>
-    /// The recent-files list kept in the program's settings: paths, newest first, each once.
+    /// The recent-files list kept in the program's settings: paths, newest first, each once. The
+    /// scripts open when the program last ended are kept the same way.
     /// </summary>
     public static class RecentFileList
     {
         public const int kMaxRecentFiles = 10;
+        public const string kRecentFiles = "RecentFiles";
+        public const string kLastOpenFiles = "LastOpenFiles";
 
         /// <summary>
         /// Puts the path at the top, dropping an earlier entry for the same file and the entries
@@ -46,18 +49,27 @@ namespace belleria.win.onLaunchDialog
                 File.Exists(path) ? File.GetLastWriteTime(path).ToShortDateString() : "", path)).ToList();
         }
 
-        public static List<string> Load()
+        public static List<string> Load(string setting = kRecentFiles)
         {
-            StringCollection stored = Properties.Settings.Default.RecentFiles;
+            var stored = (StringCollection)Properties.Settings.Default[setting];
             return stored == null ? new List<string>() : stored.Cast<string>().ToList();
         }
 
-        public static void Save(IEnumerable<string> paths)
+        public static void Save(IEnumerable<string> paths, string setting = kRecentFiles)
         {
             var stored = new StringCollection();
             stored.AddRange(paths.ToArray());
-            Properties.Settings.Default.RecentFiles = stored;
+            Properties.Settings.Default[setting] = stored;
             Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// While "Launch with last open files" is checked, the scripts open when the program last
+        /// ended that are still there; else none.
+        /// </summary>
+        public static List<string> LoadLastOpenFiles()
+        {
+            return Properties.Settings.Default.LaunchWithLastOpenFiles ? Load(kLastOpenFiles).Where(File.Exists).ToList() : new List<string>();
         }
     }
 
@@ -86,6 +98,7 @@ namespace belleria.win.onLaunchDialog
             mXaml.newScriptButton.Click += OnClickedNewScript;
             mXaml.browseButton.Click += OnClickedBrowse;
             mXaml.newBeatBoardButton.Click += OnClickedNewBeatBoard;
+            mXaml.ideaToScriptButton.Click += OnClickedIdeaToScript;
             mXaml.lstRecentFiles.MouseDoubleClick += OnDoubleClickRecentFile;
             mXaml.whatsNewButton.Click += OnClickedWhatsNew;
             mXaml.quickStartButton.Click += (sender, args) => FWPFPersonaQsController.Show();
@@ -145,6 +158,17 @@ namespace belleria.win.onLaunchDialog
         {
             FDDocumentWindow document = FDDocumentWindow.Show(new FDScript());
             FWPFBoardView.Show(document.Script);
+            mXaml.Close();
+        }
+
+        /// <summary>
+        /// The walk from idea to script: a new script with its beat board, and the tutorial at its
+        /// first step.
+        /// </summary>
+        private void OnClickedIdeaToScript(object sender, RoutedEventArgs args)
+        {
+            FDDocumentWindow document = FDDocumentWindow.Show(new FDScript());
+            FWPFTutorialPopover.Show(document, FWPFBoardView.Show(document.Script));
             mXaml.Close();
         }
 

@@ -161,7 +161,7 @@ namespace belleria.win.wpf
         /// Opens the script's boards in a window: the board view as its root, its handler wired
         /// to the board's events, the boards in the selector and the shown board's beats.
         /// </summary>
-        public static void Show(FDScript script)
+        public static Window Show(FDScript script)
         {
             var boardView = (FWPFBoardView*)Marshal.AllocHGlobal(sizeof(FWPFBoardView));
             *boardView = default;
@@ -189,6 +189,7 @@ namespace belleria.win.wpf
                 Marshal.FreeHGlobal((IntPtr)boardView);
             };
             window.Show();
+            return window;
         }
     }
 

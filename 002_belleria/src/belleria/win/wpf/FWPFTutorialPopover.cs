@@ -50,15 +50,16 @@ namespace belleria.win.wpf
         }
 
         /// <summary>
-        /// Shows the popover beside the document window, at the first step.
+        /// Shows the popover at the first step, beside the beat board window; the later steps
+        /// point at the document window.
         /// </summary>
-        public static void Show(Window documentWindow)
+        public static void Show(Window documentWindow, Window boardWindow)
         {
             var owner = (FWPFTutorialPopover*)Marshal.AllocHGlobal(sizeof(FWPFTutorialPopover));
             PersonaFormat format;
             Enum.TryParse(Properties.Settings.Default.PersonaFormat, out format);
             var popover = new NorlaNix.TutorialPopover(LoadTutorials(kTutorialFile), (int)format);
-            var handler = new FWPFTutorialPopoverEventHandler(owner, popover, documentWindow);
+            var handler = new FWPFTutorialPopoverEventHandler(owner, popover, documentWindow, boardWindow);
             owner->mPopover = NativeSlot.Hold(popover);
             owner->mHandler = NativeSlot.Hold(handler);
             popover.TutorialDelegate = handler;
