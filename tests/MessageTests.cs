@@ -2,6 +2,7 @@ using belleria.win.SubscriptionsDialog;
 using Xunit;
 using MessageBox = belleria.win.wpf.MessageBox;
 
+[Collection("Subscription")]
 public unsafe class MessageTests
 {
     [Fact]

@@ -1,6 +1,8 @@
+using System.IO;
 using belleria.win.wpf;
 using Xunit;
 
+[Collection("Subscription")]
 public unsafe class VoiceTests
 {
     private const string kScript = "INT. ROOM - DAY\nANNA\nHello.\n\nBOB\nHi.\n";
@@ -69,5 +71,43 @@ public unsafe class VoiceTests
         Assert.Equal("Actor 2", script.Voices.CharacterActors["BOB"]);
         Assert.False(FWPFAssignVoicesController.HasChanges(controller));
         FWPFAssignVoicesController.Destroy(controller);
+    }
+
+    [Fact]
+    public void PremiumVoicesComeWithASubscriptionAndThePollFindsTheirRecordings()
+    {
+        var script = new FDScript { Text = kScript };
+        FWPFAssignVoicesController* controller = FWPFAssignVoicesController.Create(script);
+        string folder = FDPremiumVoiceService.RecordingsFolder;
+        try
+        {
+            Assert.Empty(FWPFAssignVoicesController.GetPremiumVoices(controller));
+            FDPurchaseService.SetSubscribedForTest(true);
+            var voices = FWPFAssignVoicesController.GetPremiumVoices(controller);
+            Assert.Equal(FDPremiumVoiceService.GetVoices(), voices);
+
+            // OK with a premium mapping: the poll takes each recording once the service made it.
+            FDPremiumVoiceService.RecordingsFolder = Directory.CreateTempSubdirectory().FullName;
+            FDVoicePrefs prefs = FWPFAssignVoicesController.GetPrefs(controller);
+            prefs.PremiumVoices["ANNA"] = voices[0];
+            prefs.PremiumVoices["BOB"] = voices[1];
+            Assert.False(FWPFPollResultsController.PollRecordings(prefs));
+            string anna = FDPremiumVoiceService.GetRecordingPath(voices[0], "ANNA");
+            Directory.CreateDirectory(Path.GetDirectoryName(anna));
+            File.WriteAllBytes(anna, new byte[0]);
+            Assert.False(FWPFPollResultsController.PollRecordings(prefs));
+            Assert.Equal(anna, prefs.PremiumRecordings["ANNA"]);
+            string bob = FDPremiumVoiceService.GetRecordingPath(voices[1], "BOB");
+            Directory.CreateDirectory(Path.GetDirectoryName(bob));
+            File.WriteAllBytes(bob, new byte[0]);
+            Assert.True(FWPFPollResultsController.PollRecordings(prefs));
+            Directory.Delete(FDPremiumVoiceService.RecordingsFolder, true);
+        }
+        finally
+        {
+            FDPurchaseService.SetSubscribedForTest(false);
+            FDPremiumVoiceService.RecordingsFolder = folder;
+            FWPFAssignVoicesController.Destroy(controller);
+        }
     }
 }

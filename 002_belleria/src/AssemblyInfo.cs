@@ -28,6 +28,7 @@ using System.Windows;
 //
 [assembly: AssemblyVersion("0.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("GalmeLix.Tests")]
 
 [assembly: ThemeInfo(
     ResourceDictionaryLocation.None,           //where theme specific resource dictionaries are located (used if a resource is not found in the page, or application resource dictionaries)

@@ -24,7 +24,7 @@ public class FDDocumentWindow : Window
         new KeyValuePair<string, Action<FDDocumentWindow>>("Sprint Timer", window => belleria.win.wpf.SprintTimerDialog.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Assign Voices", window => belleria.win.wpf.FWPFAssignVoicesController.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Revisions", window => belleria.win.wpf.RevisionsDialog.Show(window.Script)),
-        new KeyValuePair<string, Action<FDDocumentWindow>>("Subscription", window => belleria.win.wpf.SubscribeAlertDialog.Show()),
+        new KeyValuePair<string, Action<FDDocumentWindow>>("Subscription", window => { if (belleria.win.wpf.SubscribeAlertDialog.Show()) window.ReaderMode = true; }),
     };
 
     /// <summary>
@@ -44,6 +44,15 @@ public class FDDocumentWindow : Window
     }
 
     public FDScript Script { get; private set; }
+
+    /// <summary>
+    /// In reader mode the script can be read and not edited.
+    /// </summary>
+    public bool ReaderMode
+    {
+        get { return mTextBox.IsReadOnly; }
+        set { mTextBox.IsReadOnly = value; }
+    }
 
     private readonly TextBox mTextBox;
     private bool mShowingScript;

@@ -1,10 +1,6 @@
 // Stand-in for the app store's purchase service, which is not rebuilt here: it answers "not
 // subscribed" always, and no purchase can be made through it. Only a test's own call may set it
 // otherwise. See README.md, "Stand-ins".
-using System.Runtime.CompilerServices;
-
-[assembly: InternalsVisibleTo("GalmeLix.Tests")]
-
 public static class FDPurchaseService
 {
     public enum Plan

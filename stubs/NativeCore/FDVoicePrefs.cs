@@ -20,8 +20,8 @@ public class FDVoiceActor
 }
 
 /// <summary>
-/// The script's voices: its actors, the actor of each character and of the narrator, and the
-/// premium voice of each character that has one.
+/// The script's voices: its actors, the actor of each character and of the narrator, the
+/// premium voice of each character that has one, and the recordings made in those voices.
 /// </summary>
 public class FDVoicePrefs
 {
@@ -33,6 +33,7 @@ public class FDVoicePrefs
     public List<FDVoiceActor> Actors = new List<FDVoiceActor>();
     public Dictionary<string, string> CharacterActors = new Dictionary<string, string>();
     public Dictionary<string, string> PremiumVoices = new Dictionary<string, string>();
+    public Dictionary<string, string> PremiumRecordings = new Dictionary<string, string>();
     public string NarratorActor;
 
     public static FDVoicePrefs CreateDefault()
@@ -50,6 +51,7 @@ public class FDVoicePrefs
             Actors = Actors.Select(actor => actor.Clone()).ToList(),
             CharacterActors = new Dictionary<string, string>(CharacterActors),
             PremiumVoices = new Dictionary<string, string>(PremiumVoices),
+            PremiumRecordings = new Dictionary<string, string>(PremiumRecordings),
             NarratorActor = NarratorActor
         };
     }

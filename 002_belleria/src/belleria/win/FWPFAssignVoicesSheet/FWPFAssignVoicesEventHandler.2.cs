@@ -200,10 +200,13 @@ namespace belleria.win.FWPFAssignVoicesSheet {
         }
 
         /// <summary>
-        /// No premium voice can be played without its recording, which only the entitled service
-        /// makes.
+        /// Plays the selected premium voice reading the selected character's first line.
         /// </summary>
         void OnPremiumPreviewClicked(object sender, RoutedEventArgs args) {
+            string character = SelectedCharacter;
+            if (character != null && mXaml.PremiumTable.SelectedItem is string voice) {
+                FDPremiumVoiceService.Preview(voice, Script.GetDialogue(character) ?? character);
+            }
         }
 
         void OnPremiumPreviewToolTip(object sender, ToolTipEventArgs args) {

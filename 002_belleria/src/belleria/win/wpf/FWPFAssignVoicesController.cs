@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using belleria.win.FWPFAssignVoicesSheet;
 
@@ -10,11 +11,47 @@ namespace belleria.win.wpf
     /// </summary>
     public unsafe struct FWPFPollResultsController
     {
-        public bool mPolling;
+        private const int kMaxPolls = 30;
 
+        public bool mPolling;
+        public FWPFAssignVoicesController* mOwner;
+
+        /// <summary>
+        /// Orders from the premium voice service each mapped character's first line in its voice,
+        /// then polls the service, after the dialog has closed too, until the recordings are in
+        /// the script's voices.
+        /// </summary>
         public static void StartVoicePollResults(FWPFPollResultsController* controller)
         {
             controller->mPolling = true;
+            FDScript script = FWPFAssignVoicesController.GetScript(controller->mOwner);
+            foreach (var pair in FWPFAssignVoicesController.GetPrefs(controller->mOwner).PremiumVoices)
+            {
+                FDPremiumVoiceService.OrderRecording(pair.Value, pair.Key, script.GetDialogue(pair.Key) ?? pair.Key);
+            }
+            var timer = new System.Windows.Threading.DispatcherTimer { Interval = TimeSpan.FromSeconds(2) };
+            int polls = 0;
+            timer.Tick += (sender, args) =>
+            {
+                if (PollRecordings(script.Voices) || ++polls >= kMaxPolls)
+                    timer.Stop();
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Takes the recordings the service has made for the characters mapped to premium voices;
+        /// true once every one is there.
+        /// </summary>
+        public static bool PollRecordings(FDVoicePrefs prefs)
+        {
+            foreach (var pair in prefs.PremiumVoices)
+            {
+                string path = FDPremiumVoiceService.GetRecordingPath(pair.Value, pair.Key);
+                if (System.IO.File.Exists(path))
+                    prefs.PremiumRecordings[pair.Key] = path;
+            }
+            return prefs.PremiumVoices.Keys.All(prefs.PremiumRecordings.ContainsKey);
         }
     }
 
@@ -36,6 +73,7 @@ namespace belleria.win.wpf
             controller->mPrefs = NativeSlot.Hold(null);
             controller->mPollResultsController = (FWPFPollResultsController*)Marshal.AllocHGlobal(sizeof(FWPFPollResultsController));
             *controller->mPollResultsController = default;
+            controller->mPollResultsController->mOwner = controller;
             InitCurrentMappings(controller);
             return controller;
         }
@@ -71,9 +109,10 @@ namespace belleria.win.wpf
         public static bool GetPremiumMapping(FWPFAssignVoicesController* controller) => GetPrefs(controller).PremiumVoices.Count > 0;
 
         /// <summary>
-        /// Premium voices come with an entitlement; without one there are none to offer.
+        /// Premium voices come with a subscription; without one there are none to offer.
         /// </summary>
-        public static List<string> GetPremiumVoices(FWPFAssignVoicesController* controller) => new List<string>();
+        public static List<string> GetPremiumVoices(FWPFAssignVoicesController* controller) =>
+            FDPurchaseService.IsSubscribed ? FDPremiumVoiceService.GetVoices() : new List<string>();
 
         public static void SaveIfChanged(FWPFAssignVoicesController* controller)
         {
