@@ -142,6 +142,12 @@ public unsafe class NavigatorTests
         // A move already made past an edge is brought back inside.
         Assert.Equal(new[] { 0, 3 }, FDNavigatorModel.NextCell(-1, 4, FDDynamicTable.Direction.Stay, 5, 4));
         Assert.Equal(new[] { 4, 0 }, FDNavigatorModel.NextCell(5, -1, FDDynamicTable.Direction.Stay, 5, 4));
+        // A move passes over hidden columns in its direction, and stays at the last shown one.
+        var shown = new[] { false, true, false, true, false };
+        Assert.Equal(3, FDNavigatorModel.ShownColumn(2, FDDynamicTable.Direction.Right, shown));
+        Assert.Equal(1, FDNavigatorModel.ShownColumn(2, FDDynamicTable.Direction.Left, shown));
+        Assert.Equal(3, FDNavigatorModel.ShownColumn(4, FDDynamicTable.Direction.Right, shown));
+        Assert.Equal(1, FDNavigatorModel.ShownColumn(0, FDDynamicTable.Direction.Left, shown));
 
         Assert.Equal(112, (int)Marshal.OffsetOf<FDDynamicTable>(nameof(FDDynamicTable.mNextPageRecommendation)));
         var table = new FDDynamicTable();

@@ -24,7 +24,7 @@ public class FDDocumentWindow : Window
         new KeyValuePair<string, Action<FDDocumentWindow>>("Sprint Timer", window => belleria.win.wpf.SprintTimerDialog.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Assign Voices", window => belleria.win.wpf.FWPFAssignVoicesController.Show(window.Script)),
         new KeyValuePair<string, Action<FDDocumentWindow>>("Revisions", window => belleria.win.wpf.RevisionsDialog.Show(window.Script)),
-        new KeyValuePair<string, Action<FDDocumentWindow>>("Subscription", window => { if (belleria.win.wpf.SubscribeAlertDialog.Show()) window.ReaderMode = true; }),
+        new KeyValuePair<string, Action<FDDocumentWindow>>("Subscription", window => window.ReaderMode = belleria.win.wpf.SubscribeAlertDialog.Show() || !FDPurchaseService.IsSubscribed),
     };
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Windows;
 using System.Windows.Controls;
 using belleria.win.wpf;
 using FDTableTypes;
@@ -48,14 +49,17 @@ namespace belleria.win.navigatorWindow
         }
 
         /// <summary>
-        /// Makes the cell, kept inside the table, the grid's current cell; while the grid holds the
-        /// keyboard focus, the cell takes it, so its editor does when the row opens for editing.
+        /// Makes the cell, kept inside the table and on a shown column, the grid's current cell;
+        /// while the grid holds the keyboard focus, the cell takes it, so its editor does when the
+        /// row opens for editing.
         /// </summary>
         public static void SelectTableCell(FDDynamicTable* table, int row, int column)
         {
             NorlaNix.Navigator view = GetView(table);
             DataGrid grid = view.dynamicTableView;
             int[] cell = FDNavigatorModel.NextCell(row, column, FDDynamicTable.Direction.Stay, grid.Items.Count, grid.Columns.Count);
+            var shown = Enumerable.Range(0, grid.Columns.Count).Select(index => grid.ColumnFromDisplayIndex(index).Visibility == Visibility.Visible).ToList();
+            cell[1] = FDNavigatorModel.ShownColumn(cell[1], table->mNextPageRecommendation, shown);
             table->mSelectedRow = cell[0];
             table->mSelectedColumn = cell[1];
             if (grid.Items.Count == 0)

@@ -549,5 +549,20 @@ namespace belleria.win.wpf
             }
             return new[] { Math.Max(0, Math.Min(rowCount - 1, row)), Math.Max(0, Math.Min(columnCount - 1, column)) };
         }
+
+        /// <summary>
+        /// The shown display column a move lands on: it passes over hidden columns in the move's
+        /// direction (Left goes back, any other forward) and, with none shown there, stays at the
+        /// last shown one before them.
+        /// </summary>
+        public static int ShownColumn(int column, FDDynamicTable.Direction direction, IList<bool> shown)
+        {
+            int step = direction == FDDynamicTable.Direction.Left ? -1 : 1;
+            for (int next = column; next >= 0 && next < shown.Count; next += step)
+                if (shown[next]) return next;
+            for (int next = column - step; next >= 0 && next < shown.Count; next -= step)
+                if (shown[next]) return next;
+            return column;
+        }
     }
 }
