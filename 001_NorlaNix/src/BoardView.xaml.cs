@@ -58,9 +58,9 @@ namespace NorlaNix
         /// Trackpad control
         //////////////////////////////////
         public void scrollViewer_HorizontalScroll(int delta) {
-            // One line step per unit of delta, in the sign's direction: a delta of -3 calls
-            // LineLeft three times, and zero does nothing.
-            int movement = Math.Abs(delta);
+            // One line step per wheel notch (rounded up), in the sign's direction: a delta of -360
+            // calls LineLeft three times, and zero does nothing.
+            int movement = (Math.Abs(delta) + Mouse.MouseWheelDeltaForOneLine - 1) / Mouse.MouseWheelDeltaForOneLine;
 
             if (delta > 0) {
                 while (movement > 0) {
