@@ -37,9 +37,9 @@ namespace NorlaNix
 
         public void scrollViewer_HorizontalScroll(int delta)
         {
-            // One line step per unit of delta, so a delta of 120 runs 120 LineRight calls. A zero
+            // One line step per wheel notch (rounded up), so a delta of 120 runs one LineRight call. A zero
             // delta scrolls nothing.
-            int repeat = Math.Abs(delta);
+            int repeat = (Math.Abs(delta) + Mouse.MouseWheelDeltaForOneLine - 1) / Mouse.MouseWheelDeltaForOneLine;
             if(delta > 0)
             {
                 for(; repeat > 0; repeat--)
