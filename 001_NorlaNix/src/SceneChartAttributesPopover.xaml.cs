@@ -11,14 +11,18 @@ namespace NorlaNix
     /// </summary>
     public partial class SceneChartAttributesPopover : Window
     {
+        private bool isClosing;
+
         public SceneChartAttributesPopover() {
             InitializeComponent();
+            Closing += (s, e) => isClosing = true;
         }
         private void Window_Deactivated(object sender, EventArgs e)
         {
             // Closing on deactivation makes this act as a popover: clicking anywhere else
             // dismisses it.
-            this.Close();
+            if (!isClosing)
+                this.Close();
         }
     }
 
