@@ -79,7 +79,8 @@ namespace NorlaNix
                     Left += deltaX;
                     Top += deltaY;
                     InvalidateVisual();
-                    _startPoint = newPoint;
+                    _startPoint.X += deltaX;
+                    _startPoint.Y += deltaY;
 
                 }
             }
