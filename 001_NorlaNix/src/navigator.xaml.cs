@@ -164,7 +164,7 @@ namespace NorlaNix
 
         public Rect GetRect()
         {
-            return new Rect(Top, Left, Width, Height);
+            return new Rect(Left, Top, Width, Height);
         }
 
         public bool IsTableActive() 
