@@ -744,7 +744,7 @@ internal partial class Module1
         {
             return null;
         }
-        return eventHandler;
+        return (belleria.win.wpf.BoardViewEventHandler)eventHandler;
     }
 
     unsafe internal static std.bth* qhh(std.bth* _Val)
