@@ -142,6 +142,10 @@ public unsafe class ProductivityTests : IDisposable
         Assert.Equal(7200f, loaded[(int)FDChartYAxisType.fdChartYAxisTypeTimeSpent].mGoalValue);
         Assert.Equal(FDChartXAxisType.fdChartXAxisTypeMonths, loaded[(int)FDChartYAxisType.fdChartYAxisTypeTimeSpent].mGoalFrequency);
 
+        // A fractional word goal is kept, as page and time goals are.
+        FWPFProductivityGoalsSheetEventHandler.SaveGoals(loaded, "2.5", "Week", "2.5", "Day", "2", "Hours", "Month");
+        Assert.Equal(2.5f, mStore.LoadGoals()[(int)FDChartYAxisType.fdChartYAxisTypeWords].mGoalValue);
+
         // A blank or zero goal removes that kind.
         FWPFProductivityGoalsSheetEventHandler.SaveGoals(loaded, "", "Week", "0", "Day", "30", "Minutes", "Year");
         loaded = mStore.LoadGoals();

@@ -134,16 +134,16 @@ namespace belleria.win.FWPFProductivityGoalsSheet
 
             // Word goal
             FWProductivityGoal existingWordGoal = null;
-            // Word goals go through Convert.ToInt32, so fractional text such as "2.5" throws here,
-            // while page and time goals accept it.
-            if (string.IsNullOrEmpty(wordGoal) || Convert.ToInt32(wordGoal) == 0)
+            // Word goals go through Convert.ToDouble, so fractional text such as "2.5" is accepted,
+            // as it is for page and time goals.
+            if (string.IsNullOrEmpty(wordGoal) || Convert.ToDouble(wordGoal) == 0)
             {
                 currentGoals.Remove((int)FDChartYAxisType.fdChartYAxisTypeWords);
             }
             else
             {
                 // Stored as float, so the comparison below matches the float mGoalValue.
-                var wordsValue = (float)Convert.ToInt32(wordGoal);
+                var wordsValue = (float)Convert.ToDouble(wordGoal);
                 var frequency = helper.GetGoalFrequencyFromStr(wordGoalFreq);
                 if (!currentGoals.ContainsKey((int)FDChartYAxisType.fdChartYAxisTypeWords) ||
                     !currentGoals.TryGetValue((int)FDChartYAxisType.fdChartYAxisTypeWords, out existingWordGoal) ||
@@ -221,10 +221,18 @@ namespace belleria.win.FWPFProductivityGoalsSheet
         {
             // Combo Text is passed rather than the selected item, so the strings must match those
             // parsed in ComboBoxHelper.
-            SaveGoals(mGoals,
-                mXaml.pageGoalTB.Text, mXaml.pageGoalFreqCombo.Text,
-                mXaml.wordGoalTB.Text, mXaml.wordGoalFreqCombo.Text,
-                mXaml.timeGoalTB.Text, mXaml.timeGoalTypeCombo.Text, mXaml.timeGoalFreqCombo.Text);
+            try
+            {
+                SaveGoals(mGoals,
+                    mXaml.pageGoalTB.Text, mXaml.pageGoalFreqCombo.Text,
+                    mXaml.wordGoalTB.Text, mXaml.wordGoalFreqCombo.Text,
+                    mXaml.timeGoalTB.Text, mXaml.timeGoalTypeCombo.Text, mXaml.timeGoalFreqCombo.Text);
+            }
+            catch (FormatException)
+            {
+                // Non-numeric goal text: keep the dialog open so the entry can be corrected.
+                return;
+            }
 
             ((Window)mXaml).Close();
         }
