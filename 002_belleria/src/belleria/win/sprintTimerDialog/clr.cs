@@ -403,6 +403,7 @@ public unsafe partial class PaigeHost : HwndHost, IKeyboardInputSink
             try
             {
                 DeleteListItemContext();
+                mListItemContext = null;
             }
             finally
             {
@@ -535,6 +536,7 @@ public unsafe class ItemBox : Canvas, System.IDisposable
         if (A_0)
         {
             DeleteListItemContext();
+            mListItemContext = null;
         }
     }
 
