@@ -49,6 +49,7 @@ public class ItemBox : Canvas, IDisposable
     {
      NativeMethods.destroy_listitem_Context(ctx);
      NativeMethods.delete(ctx, 48u);
+     mListItemContext = null;
     }
    GC.KeepAlive(this);
   }
