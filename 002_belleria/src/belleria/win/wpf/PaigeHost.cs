@@ -59,6 +59,7 @@ public class PaigeHost : HwndHost, IKeyboardInputSink
     {
      NativeMethods.destroy_listitem_Context(ctx);
      NativeMethods.delete(ctx, 48u);
+     mListItemContext = null;
     }
    GC.KeepAlive(this);
   }
