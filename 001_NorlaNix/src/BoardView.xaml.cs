@@ -138,7 +138,7 @@ namespace NorlaNix
             var element = Keyboard.FocusedElement as System.Windows.Controls.Control;
             if (element == null) { return false; }
             if (element == this) { return true; }
-            var parent = FindVisualParent<BoardView>(element as System.Windows.Controls.Control);
+            var parent = FindVisualParent<BoardView>(element);
             if (parent == null) { return false; }
             return (parent == this);
         }

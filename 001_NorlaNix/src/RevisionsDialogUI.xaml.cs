@@ -49,7 +49,7 @@ namespace NorlaNix
 
 						// The settings entry must already exist as a Double, or the indexer
 						// throws.
-						settings[lvSetting] = (Double)lvCol.ActualWidth;
+						settings[lvSetting] = lvCol.ActualWidth;
 					}
 				}
 			}

@@ -1391,8 +1391,6 @@ namespace NorlaNix
         /// </summary>
         private void dynamicTableView_DragOver(object sender, DragEventArgs e)
         {
-            DataGridRow row = (DataGridRow)sender;
-            
             // Find the scroll viewer
             DependencyObject temp = dynamicTableView;
             // The grid's ScrollViewer is reached by following first visual children, so the grid
@@ -1530,7 +1528,7 @@ namespace NorlaNix
             if (Environment.Is64BitOperatingSystem)
                 return unchecked((short)((long)ptr >> 16 & 0xffffL));
             else
-                return unchecked((short)(int)((int)ptr >> 16 & 0xffff));
+                return unchecked((short)((int)ptr >> 16 & 0xffff));
         }
         
         /// <summary>

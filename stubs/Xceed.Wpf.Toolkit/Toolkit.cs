@@ -238,7 +238,7 @@ namespace Xceed.Wpf.Toolkit
             if (mUpdating)
                 return;
             mUpdating = true;
-            Value = double.TryParse(Text, NumberStyles.Float, CultureInfo.CurrentCulture, out double value) ? value : (double?)null;
+            Value = double.TryParse(Text, NumberStyles.Float, CultureInfo.CurrentCulture, out double value) ? value : null;
             mUpdating = false;
         }
 

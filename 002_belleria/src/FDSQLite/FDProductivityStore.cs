@@ -234,13 +234,13 @@ namespace FDSQLite
         public DayOfWeek? GetPeakDay()
         {
             var records = GetWordRecords();
-            return records.Count == 0 ? (DayOfWeek?)null : records.GroupBy(record => record.Key.DayOfWeek).OrderByDescending(group => group.Sum(record => record.Value)).First().Key;
+            return records.Count == 0 ? null : records.GroupBy(record => record.Key.DayOfWeek).OrderByDescending(group => group.Sum(record => record.Value)).First().Key;
         }
 
         public int? GetPeakHour()
         {
             var records = GetWordRecords();
-            return records.Count == 0 ? (int?)null : records.GroupBy(record => record.Key.Hour).OrderByDescending(group => group.Sum(record => record.Value)).First().Key;
+            return records.Count == 0 ? null : records.GroupBy(record => record.Key.Hour).OrderByDescending(group => group.Sum(record => record.Value)).First().Key;
         }
 
         private List<KeyValuePair<System.DateTime, double>> GetWordRecords()

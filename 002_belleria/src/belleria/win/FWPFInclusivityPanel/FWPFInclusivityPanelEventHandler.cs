@@ -41,10 +41,8 @@ namespace belleria.win.FWPFInclusivityPanel
         /// </summary>
         private unsafe pl* WindowsPointToFDPoint(pl* a, Point p)
         {
-            double t = FD_ConvertToMacPointSpace(p.X, false);
-            int num2 = (int)FD_ConvertToMacPointSpace(p.Y, false);
-            *(int*)a = (int)t;
-            *((int*)a + 1) = num2;
+            a->x = (int)FD_ConvertToMacPointSpace(p.X, false);
+            a->y = (int)FD_ConvertToMacPointSpace(p.Y, false);
             return a;
         }
     }

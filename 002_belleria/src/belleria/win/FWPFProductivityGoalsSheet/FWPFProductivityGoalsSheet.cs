@@ -234,15 +234,15 @@ namespace belleria.win.FWPFProductivityGoalsSheet
                 return;
             }
 
-            ((Window)mXaml).Close();
+            mXaml.Close();
         }
         public void OnClickedCancel(object sender, RoutedEventArgs args)
         {
-            ((Window)mXaml).Close();
+            mXaml.Close();
         }
         public void CloseDialog()
         {
-            ((Window)mXaml).Close();
+            mXaml.Close();
         }
     }
 }

@@ -788,7 +788,7 @@ namespace belleria.win.navigatorWindow
             // this line depends on that struct's memory layout. Stay means no move was requested,
             // and the method returns without changing anything.
             FDDynamicTable.Direction nextPageRecommendation = *(FDDynamicTable.Direction*)((byte*)dynamicTable + 112);
-            if ((int)nextPageRecommendation == (int)FDDynamicTable.Direction.Stay)
+            if (nextPageRecommendation == FDDynamicTable.Direction.Stay)
             {
                 GC.KeepAlive(this); // GC
                 return;

@@ -239,8 +239,7 @@ namespace belleria.win.productivityDialog
 
             while (System.IO.File.Exists(path))
             {
-                int num = fileNum;
-                path = basePath + middle + " (" + num + ")" + END;
+                path = basePath + middle + " (" + fileNum + ")" + END;
                 ++fileNum;
             }
 

@@ -102,13 +102,10 @@ class DragImageRenderer : UserControl
      colormat.Matrix33 = (float)(mOpacity);
      ImageAttributes imageAttributes = new ImageAttributes();
      imageAttributes.SetColorMatrix (colormat, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
-     int calc = mDesiredHeight;
-     int value = calc;
-     int value0 = (int)(mDesiredWidth);
-     Rectangle rectangle1 = new Rectangle(0, 0, (int)(mDesiredWidth), (int)(calc));
+     Rectangle destRect = new Rectangle(0, 0, mDesiredWidth, mDesiredHeight);
      // Source and destination have the same size, so the top-left region is copied without
      // scaling.
-     graphics.DrawImage (mDragImageBitmap, rectangle1, 0, 0, value0, value, GraphicsUnit.Pixel, imageAttributes);
+     graphics.DrawImage (mDragImageBitmap, destRect, 0, 0, mDesiredWidth, mDesiredHeight, GraphicsUnit.Pixel, imageAttributes);
     }
   }
 

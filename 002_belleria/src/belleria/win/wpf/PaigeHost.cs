@@ -76,7 +76,7 @@ public class PaigeHost : HwndHost, IKeyboardInputSink
      NativeMethods.SetParent(mClientHwnd, value);
     }
    GC.KeepAlive(this);
-   return new HandleRef(this, new IntPtr((void*)mClientHwnd));
+   return new HandleRef(this, new IntPtr(mClientHwnd));
   }
 
  protected unsafe override  void DestroyWindowCore (HandleRef hwnd)

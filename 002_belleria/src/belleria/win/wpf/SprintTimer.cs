@@ -69,7 +69,7 @@ namespace belleria.win.wpf
             {
                 current = handler.NewTime(false);
             }
-            if ((int)handler.mType == 0)
+            if (handler.mType == SprintTimerEventHandler.TimerType.kCountdown)
             {
                 return current < TimeSpan.FromSeconds(1.0);
             }
