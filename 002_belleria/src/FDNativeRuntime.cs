@@ -65,7 +65,7 @@ public static unsafe class FDNativeRuntime
 
     public static void FD_FWPFInclusivityPanel_Redraw(FWPFInclusivityPanel* panel) => FWPFInclusivityPanel.Redraw(panel);
 
-    public static void FD_FWPFInclusivityPanel_ShowSceneChartAttributesPopover(FWPFInclusivityPanel* panel, pl* where) => FWPFInclusivityPanel.ShowSceneChartAttributesPopover(panel, where);
+    public static void FD_FWPFInclusivityPanel_ShowSceneChartAttributesPopover(FWPFInclusivityPanel* panel, FDPoint* where) => FWPFInclusivityPanel.ShowSceneChartAttributesPopover(panel, where);
 
     public static void FD_FWPFSceneChartAttributesPopover_ApplyAttributes(FWPFSceneChartAttributesPopover* popover) => FWPFSceneChartAttributesPopover.ApplyAttributes(popover);
 

@@ -594,7 +594,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void psp(FWPFBoardView* a, pl* where, FWDragSource* source, [MarshalAs(UnmanagedType.U1)] bool destChanged)
+    internal unsafe static void psp(FWPFBoardView* a, FDPoint* where, FWDragSource* source, [MarshalAs(UnmanagedType.U1)] bool destChanged)
     {
         // Clears any cursor override set during a drag so the normal cursor comes back once the
         // drag ends.
@@ -602,7 +602,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool psq(FWPFBoardView* a, pl* where, FWDragSource* source) => true;
+    internal unsafe static bool psq(FWPFBoardView* a, FDPoint* where, FWDragSource* source) => true;
 
     internal unsafe static void pss(std.aat* a)
     {

@@ -539,7 +539,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool qgi(aau* @this, pl* _Pt)
+    unsafe internal static bool qgi(aau* @this, FDPoint* _Pt)
     {
         int x = *(int*)_Pt;
         int left = *(int*)@this;
@@ -593,21 +593,21 @@ internal partial class Module1
         return false;
     }
 
-    unsafe internal static pl* ixk(pl* @return)
+    unsafe internal static FDPoint* ixk(FDPoint* @return)
     {
         *(int*)@return = 0;
         *(int*)((IntPtr)@return + 4) = 0;
         return @return;
     }
 
-    internal static unsafe pl* qgk(pl* @this, pn* _Off)
+    internal static unsafe FDPoint* qgk(FDPoint* @this, pn* _Off)
     {
         *(int*)@this -= *(int*)_Off;
         *(int*)((IntPtr)@this + 4) -= *(int*)((IntPtr)_Off + 4);
         return @this;
     }
 
-    internal static unsafe pn* qgl(pn* @this, pl* _Pt)
+    internal static unsafe pn* qgl(pn* @this, FDPoint* _Pt)
     {
         *(int*)@this = *(int*)_Pt;
         *(int*)((IntPtr)@this + 4) = *(int*)((IntPtr)_Pt + 4);

@@ -12,7 +12,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe pl* qld(pl* self, pn* other)
+    internal static unsafe FDPoint* qld(FDPoint* self, pn* other)
     {
         *(int*)self = *(int*)self + *(int*)other;
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + *(int*)((nint)other + 4);

@@ -46,8 +46,8 @@ internal unsafe partial class Module1
 		return (char*)((byte*)_Array + 42);
 	}
 
-	internal static unsafe pl* ixk(
-		pl* _Arg_0,
+	internal static unsafe FDPoint* ixk(
+		FDPoint* _Arg_0,
 		CPoint* _Pobj)
 	{
 		*(int*)_Arg_0 = *(int*)_Pobj;

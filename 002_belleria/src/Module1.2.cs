@@ -779,7 +779,7 @@ internal partial class Module1 {
     /// The rectangle holds x, y, width and height. The center is x + width/2, y + height/2 using
     /// integer division, so (10, 20, 31, 41) gives (25, 40). An odd size rounds toward the origin.
     /// </summary>
-    internal static unsafe pl* ixi(aau* rect, pl* center)
+    internal static unsafe FDPoint* ixi(aau* rect, FDPoint* center)
     {
         *(int*)center = *(int*)((nint)rect + 8) / 2 + *(int*)rect;
         *(int*)((nint)center + 4) = *(int*)((nint)rect + 12) / 2 + *(int*)((nint)rect + 4);
@@ -795,19 +795,19 @@ internal partial class Module1 {
         return !hasArea;
     }
 
-    internal static unsafe pl* ixk(pl* point, int* x, int* y)
+    internal static unsafe FDPoint* ixk(FDPoint* point, int* x, int* y)
     {
         *(int*)point = *x;
         *(int*)((nint)point + 4) = *y;
         return point;
     }
 
-    internal static unsafe int ixl(pl* point)
+    internal static unsafe int ixl(FDPoint* point)
     {
         return *(int*)point;
     }
 
-    internal static unsafe int ixm(pl* point)
+    internal static unsafe int ixm(FDPoint* point)
     {
         return *(int*)((nint)point + 4);
     }

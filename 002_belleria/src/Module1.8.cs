@@ -46,7 +46,7 @@ internal partial class Module1
 
 	}
 
-	internal unsafe static pm* ldi(pm* _This, pl* source)
+	internal unsafe static pm* ldi(pm* _This, FDPoint* source)
 
 	{
 
@@ -61,7 +61,7 @@ internal partial class Module1
 	/// <summary>
 	/// Subtracts two integer points component by component. (10, 5) minus (3, 2) gives (7, 3).
 	/// </summary>
-	internal unsafe static pl* ofj(pl* result, pl* lhs, pl* rhs)
+	internal unsafe static FDPoint* ofj(FDPoint* result, FDPoint* lhs, FDPoint* rhs)
 
 	{
 
@@ -79,7 +79,7 @@ internal partial class Module1
 	/// Adds the pair at offset 8 to the pair at offset 0. An origin of (4, 6) plus (10, 20) gives
 	/// (14, 26).
 	/// </summary>
-	internal unsafe static pl* ofl(aau* _This, pl* result)
+	internal unsafe static FDPoint* ofl(aau* _This, FDPoint* result)
 
 	{
 
@@ -91,7 +91,7 @@ internal partial class Module1
 
 	}
 
-	internal unsafe static void ofm(pl* _This, System.Int32* value)
+	internal unsafe static void ofm(FDPoint* _This, System.Int32* value)
 
 	{
 
@@ -99,7 +99,7 @@ internal partial class Module1
 
 	}
 
-	internal unsafe static void ofn(pl* _This, System.Int32* value)
+	internal unsafe static void ofn(FDPoint* _This, System.Int32* value)
 
 	{
 
@@ -128,7 +128,7 @@ internal partial class Module1
 	/// <summary>
 	/// Adds a size to a point component by component. (1, 2) plus (5, 5) gives (6, 7).
 	/// </summary>
-	internal unsafe static pl* ofr(pl* result, pl* lhs, pm* rhs)
+	internal unsafe static FDPoint* ofr(FDPoint* result, FDPoint* lhs, pm* rhs)
 	{
 
 		*(System.Int32*)result = *(System.Int32*)lhs + *(System.Int32*)rhs;
@@ -157,11 +157,11 @@ internal partial class Module1
 
 	}
 
-	internal unsafe static belleria.win.wpf.w.__l15.bjt* ogk(belleria.win.wpf.w.__l15.bjt* _This, pl* point, System.Int32* value)
+	internal unsafe static belleria.win.wpf.w.__l15.bjt* ogk(belleria.win.wpf.w.__l15.bjt* _This, FDPoint* point, System.Int32* value)
 
 	{
 
-		*(pl**)_This = point;
+		*(FDPoint**)_This = point;
 
 		*(System.Int32**)((System.Int32)_This+4) = value;
 
@@ -169,7 +169,7 @@ internal partial class Module1
 
 	}
 
-	internal unsafe static void ogl(belleria.win.wpf.w.__l15.bju* closure, System.Windows.Controls.Canvas labelCanvas, System.Windows.Controls.TextBlock label, pl* labelCenter)
+	internal unsafe static void ogl(belleria.win.wpf.w.__l15.bju* closure, System.Windows.Controls.Canvas labelCanvas, System.Windows.Controls.TextBlock label, FDPoint* labelCenter)
 
 	{
 
@@ -199,14 +199,14 @@ internal partial class Module1
 
 	internal unsafe static belleria.win.wpf.w.__l15.bju* ogm(belleria.win.wpf.w.__l15.bju* _This, belleria.win.wpf.z.__l2.bjr* measurer) { *(belleria.win.wpf.z.__l2.bjr**)_This = measurer; return _This; }
 
-	internal unsafe static belleria.win.wpf.w.__l15.bjv* ogo(belleria.win.wpf.w.__l15.bjv* _This, belleria.win.wpf.w.__l15.bju* labeler, belleria.win.wpf.w.__l15.bjt* centroidLabel, pl* point, System.UInt32* sliceIndex, System.UInt32* count, System.Int32* value)
+	internal unsafe static belleria.win.wpf.w.__l15.bjv* ogo(belleria.win.wpf.w.__l15.bjv* _This, belleria.win.wpf.w.__l15.bju* labeler, belleria.win.wpf.w.__l15.bjt* centroidLabel, FDPoint* point, System.UInt32* sliceIndex, System.UInt32* count, System.Int32* value)
 	{
 
 		*(belleria.win.wpf.w.__l15.bju**)_This = labeler;
 
 		*(belleria.win.wpf.w.__l15.bjt**)((System.Int32)_This+4) = centroidLabel;
 
-		*(pl**)((System.Int32)_This+8) = point;
+		*(FDPoint**)((System.Int32)_This+8) = point;
 
 		*(System.UInt32**)((System.Int32)_This+12) = sliceIndex;
 
@@ -218,14 +218,14 @@ internal partial class Module1
 
 	}
 
-	internal unsafe static belleria.win.wpf.w.__l15.bjw* ogq(belleria.win.wpf.w.__l15.bjw* _This, belleria.win.wpf.w.__l15.bju* labeler, belleria.win.wpf.w.__l15.bjt* centroidLabel, pl* point, System.Int32* value, System.UInt32* sliceIndex)
+	internal unsafe static belleria.win.wpf.w.__l15.bjw* ogq(belleria.win.wpf.w.__l15.bjw* _This, belleria.win.wpf.w.__l15.bju* labeler, belleria.win.wpf.w.__l15.bjt* centroidLabel, FDPoint* point, System.Int32* value, System.UInt32* sliceIndex)
 	{
 
 		*(belleria.win.wpf.w.__l15.bju**)_This = labeler;
 
 		*(belleria.win.wpf.w.__l15.bjt**)((System.Int32)_This+4) = centroidLabel;
 
-		*(pl**)((System.Int32)_This+8) = point;
+		*(FDPoint**)((System.Int32)_This+8) = point;
 
 		*(System.Int32**)((System.Int32)_This+12) = value;
 
@@ -884,7 +884,7 @@ internal partial class Module1
 
 	internal unsafe static FDFontDesc* olh(FWListCtrlDelegate* _This, FWCListCtrl* table, System.Int32 row, std.fq* columnId) { return null; }
 
-	internal unsafe static void oli(FWListCtrlDelegate* _This, FWCListCtrl* table, System.Int32 clickedRow, System.Int32 clickedColumn, pl* clickPt) {  }
+	internal unsafe static void oli(FWListCtrlDelegate* _This, FWCListCtrl* table, System.Int32 clickedRow, System.Int32 clickedColumn, FDPoint* clickPt) {  }
 
 	internal unsafe static void olj(FWListCtrlDelegate* _This, FWCListCtrl* table, System.Int32 tableSetting, System.Int32 unused) {  }
 

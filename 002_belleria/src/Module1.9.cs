@@ -302,7 +302,7 @@ internal partial class Module1
     /// Scales both integer coordinates by the same factor; y at offset 4 is computed before x, and
     /// result may be the same memory as lhs, since lhs is fully read before result is written.
     /// </summary>
-    internal static unsafe pl* MultiplyPoint(pl* result, pl* lhs, double multiplier)
+    internal static unsafe FDPoint* MultiplyPoint(FDPoint* result, FDPoint* lhs, double multiplier)
     {
         int x, scaledX;
         int scaledY = vnl((*(int*)((nint)lhs + 4) * multiplier));

@@ -21,7 +21,7 @@ namespace belleria.win.FWPFInclusivityPanel
             {
                 screen = source.CompositionTarget.TransformFromDevice.Transform(screen);
             }
-            pl where;
+            FDPoint where;
             WindowsPointToFDPoint(&where, screen);
             FD_FWPFInclusivityPanel_ShowSceneChartAttributesPopover(mOwner, &where);
         }

@@ -39,7 +39,7 @@ namespace belleria.win.FWPFInclusivityPanel
         /// Writes the converted point into the two ints at a: X goes in the first, Y in the second.
         /// Each is truncated toward zero after conversion to the native point space.
         /// </summary>
-        private unsafe pl* WindowsPointToFDPoint(pl* a, Point p)
+        private unsafe FDPoint* WindowsPointToFDPoint(FDPoint* a, Point p)
         {
             a->x = (int)FD_ConvertToMacPointSpace(p.X, false);
             a->y = (int)FD_ConvertToMacPointSpace(p.Y, false);
