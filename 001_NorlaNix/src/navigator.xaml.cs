@@ -284,7 +284,7 @@ namespace NorlaNix
                 case DataType.kCombo:
                 case DataType.kList:
                     {
-                        var comboFactory = new FrameworkElementFactory(typeof(DALNEREXComboBox));
+                        var comboFactory = new FrameworkElementFactory(typeof(WPFComboBox));
                         // kList shows a fixed, non-editable choice; kCombo also accepts a typed
                         // value not in options. Every cell of the column shares the one options
                         // list.

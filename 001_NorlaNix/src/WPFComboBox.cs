@@ -5,12 +5,12 @@ using System.Windows.Controls;
 namespace NorlaNix
 {
     /// <summary>
-    /// This Combo Box is used with DALNEREX Data Grids.
+    /// This Combo Box is used with WPF Data Grids.
     /// It takes focus and opens up when its cell is selected, so it does not need two clicks to open.
     /// </summary>
-    public class DALNEREXComboBox : ComboBox
+    public class WPFComboBox : ComboBox
     {
-        public DALNEREXComboBox()
+        public WPFComboBox()
         {
             this.Loaded += OnLoaded;
         }
