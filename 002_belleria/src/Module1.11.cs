@@ -137,23 +137,23 @@ internal partial class Module1
     internal unsafe static void pmt(FWPFTwoButtonMessage* a) => pmz((bpw*)*(int*)((byte*)a + 4)).CloseDialog();
 
     [SecuritySafeCritical]
-    internal unsafe static ZalroVia pmu(bpv* a)
+    internal unsafe static TwoButtonMessage pmu(bpv* a)
     {
         IntPtr __return_value = new IntPtr(*(int*)a);
         GCHandle __return_handle = (GCHandle)__return_value;;
-        return (ZalroVia)__return_handle.Target;
+        return (TwoButtonMessage)__return_handle.Target;
     }
 
     [SecuritySafeCritical]
-    internal unsafe static ZalroVia pmv(bpv* a)
+    internal unsafe static TwoButtonMessage pmv(bpv* a)
     {
         IntPtr __return_value = new IntPtr(*(int*)a);
         GCHandle __return_handle = (GCHandle)__return_value;;
-        return (ZalroVia)__return_handle.Target;
+        return (TwoButtonMessage)__return_handle.Target;
     }
 
     [SecurityCritical, DebuggerStepThrough]
-    internal unsafe static bpv* pmw(bpv* a, ZalroVia t)
+    internal unsafe static bpv* pmw(bpv* a, TwoButtonMessage t)
     {
         IntPtr __return_value = new IntPtr(*(int*)a);
         GCHandle __return_handle = (GCHandle)__return_value;

@@ -7,14 +7,14 @@ namespace belleria.win.FWPFTwoButtonMessage
 {
 partial class FWPFTwoButtonMessageEventHandler
 {
- ZalroVia mXaml;
+ TwoButtonMessage mXaml;
 
  unsafe belleria.win.wpf.FWPFTwoButtonMessage* mOwner;
 
  /// <summary>
  /// The owner is a raw native pointer. This handler stores it but does not free it.
  /// </summary>
- public unsafe FWPFTwoButtonMessageEventHandler (ZalroVia dlgUI, belleria.win.wpf.FWPFTwoButtonMessage* owner)
+ public unsafe FWPFTwoButtonMessageEventHandler (TwoButtonMessage dlgUI, belleria.win.wpf.FWPFTwoButtonMessage* owner)
   {
    mXaml = dlgUI;
    mOwner = owner;

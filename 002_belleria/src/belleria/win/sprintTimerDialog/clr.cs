@@ -167,7 +167,7 @@ using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 partial class FWPFTwoButtonMessageEventHandler
 {
-    ZalroVia mXaml;
+    TwoButtonMessage mXaml;
 
     unsafe belleria.win.wpf.FWPFTwoButtonMessage *mOwner;
     
@@ -175,7 +175,7 @@ partial class FWPFTwoButtonMessageEventHandler
     /// The owner is a raw native pointer that is only stored here. The native side must keep it
     /// alive for the life of this handler.
     /// </summary>
-    public unsafe FWPFTwoButtonMessageEventHandler(ZalroVia    dlgUI,
+    public unsafe FWPFTwoButtonMessageEventHandler(TwoButtonMessage    dlgUI,
                                                    belleria.win.wpf.FWPFTwoButtonMessage  *owner)
     {
         mXaml = dlgUI;

@@ -5,19 +5,19 @@ using belleria.win.FWPFTwoButtonMessage;
 namespace belleria.win.wpf
 {
     /// <summary>
-    /// The native owner of a two-button message (NorlaNix.ZalroVia): two lines of text, a
+    /// The native owner of a two-button message (NorlaNix.TwoButtonMessage): two lines of text, a
     /// Subscribe and a Reader Mode button, and the reader-mode choice.
     /// </summary>
     public unsafe struct FWPFTwoButtonMessage
     {
-        private IntPtr mWindow;   // GCHandle of the ZalroVia window
+        private IntPtr mWindow;   // GCHandle of the TwoButtonMessage window
         private IntPtr mHandler;  // GCHandle of the FWPFTwoButtonMessageEventHandler
         public bool mChoseReaderMode;
 
         public static void Init(FWPFTwoButtonMessage* message, string text1, string text2, string subscribeText, string readerModeText)
         {
             *message = default;
-            var window = new NorlaNix.ZalroVia();
+            var window = new NorlaNix.TwoButtonMessage();
             window.MessageTextBlock1.Text = text1;
             window.MessageTextBlock2.Text = text2;
             window.OkButtonTextBlock.Text = subscribeText;
@@ -30,7 +30,7 @@ namespace belleria.win.wpf
 
         public static void ShowDialog(FWPFTwoButtonMessage* message)
         {
-            FWPFDisplayMgr.ShowDialog((NorlaNix.ZalroVia)GCHandle.FromIntPtr(message->mWindow).Target);
+            FWPFDisplayMgr.ShowDialog((NorlaNix.TwoButtonMessage)GCHandle.FromIntPtr(message->mWindow).Target);
         }
 
         public static void CloseDialog(FWPFTwoButtonMessage* message)

@@ -3,14 +3,14 @@ namespace NorlaNix;
 using System.Windows;
 using System.Windows.Controls;
 /// <summary>
-/// Interaction logic for ZalroVia.xaml
+/// Interaction logic for TwoButtonMessage.xaml
 /// </summary>
-public partial class ZalroVia : Window
+public partial class TwoButtonMessage : Window
 {
     /// <summary>
     /// Message and button texts are set by callers through public fields.
     /// </summary>
-    public ZalroVia()
+    public TwoButtonMessage()
     {
         InitializeComponent();
     }
