@@ -784,10 +784,9 @@ namespace belleria.win.navigatorWindow
             DataGrid dataGrid = mNavigatorView.dynamicTableView!;
             FDDynamicTable* dynamicTable = GetDynamicTable(mNavViewController);
             DataGridRow row;
-            // Reads the pending move direction from the native table at a fixed byte offset, so
-            // this line depends on that struct's memory layout. Stay means no move was requested,
-            // and the method returns without changing anything.
-            FDDynamicTable.Direction nextPageRecommendation = *(FDDynamicTable.Direction*)((byte*)dynamicTable + 112);
+            // Reads the pending move direction from the native table. Stay means no move was
+            // requested, and the method returns without changing anything.
+            FDDynamicTable.Direction nextPageRecommendation = dynamicTable->mNextPageRecommendation;
             if (nextPageRecommendation == FDDynamicTable.Direction.Stay)
             {
                 GC.KeepAlive(this); // GC

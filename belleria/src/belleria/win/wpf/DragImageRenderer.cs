@@ -50,8 +50,7 @@ class DragImageRenderer : UserControl
    this.mDragImageBitmap = null;
    this.mTransparentBitmap = null;
    DialogImp* dialogImp = NativeMethods.DialogImp_impl((View*)mBoardView);
-   // The content root is read at byte offset 16 of the dialog implementation.
-   FrameworkElement contentRoot = NativeMethods.GetContentRoot((ContentRootRef*)((byte*)dialogImp + 16));
+   FrameworkElement contentRoot = NativeMethods.GetContentRoot(&dialogImp->mContentRoot);
    // Without a content root or an element named "boardView", the canvas stays null.
    this.mBoardviewCanvas = (contentRoot != null) ? (contentRoot.FindName ("boardView") as Canvas) : null;
    mActiveRect = NativeMethods.GetDragRect(mBoardView);

@@ -59,9 +59,9 @@ public class ItemBox : Canvas, IDisposable
    sbyte* text = (sbyte*)controlKeyName;
    string key;
    UIElement elem;
-   // The key text sits inline unless the capacity field at offset 20 is 16 or more. In that case
+   // The key text sits inline unless the capacity is 16 or more. In that case
    // the first field points to the text.
-   if (*(uint*)((byte*)controlKeyName + 20) >= 16u)
+   if (controlKeyName->mCapacity >= 16u)
     { text = (sbyte*)*(int*)controlKeyName; }
    key = new string(text);
    // Unknown keys and non-focusable elements are ignored.
@@ -122,7 +122,7 @@ public class ItemBox : Canvas, IDisposable
   {
    sbyte* text = (sbyte*)controlKeyName;
    string key;
-   if (*(uint*)((byte*)controlKeyName + 20) >= 16u)
+   if (controlKeyName->mCapacity >= 16u)
     { text = (sbyte*)*(int*)controlKeyName; }
    key = new string(text);
    // The old element also leaves Children, so replacing a key leaves no stray child on the canvas.

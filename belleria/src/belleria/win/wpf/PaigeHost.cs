@@ -96,7 +96,7 @@ public class PaigeHost : HwndHost, IKeyboardInputSink
 
  public unsafe void RefreshLayout (double scaleFactor)
   {
-   *(double*)((byte*)mListItemContext + 40) = scaleFactor;
+   mListItemContext->mScaleFactor = scaleFactor;
    NativeMethods.listitem_Context_refresh_layout(mClientHwnd, mListItemContext);
    GC.KeepAlive(this);
   }
