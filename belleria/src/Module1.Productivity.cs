@@ -333,6 +333,9 @@ internal partial class Module1
             if (DashboardHandleArrow((bnu*)(*(int*)((nint)self + 4) + 4)).Visibility == Visibility.Hidden)
             {
                 DashboardHandleArrow((bnu*)(*(int*)((nint)self + 4) + 4)).Close();
+                // A closed window cannot be shown again: a fresh dashboard and its handler take its place.
+                DashboardHandleAssign((bnu*)(*(int*)((nint)self + 4) + 4), new NorlaNix.ProductivityDashboard());
+                EventHandlerHandleAssign((bnv*)*(int*)((nint)self + 4), new belleria.win.productivityDialog.ProductivityEventHandler(DashboardHandleArrow((bnu*)(*(int*)((nint)self + 4) + 4)), self));
             }
             else if (DashboardHandleArrow((bnu*)(*(int*)((nint)self + 4) + 4)).Visibility == Visibility.Visible)
             {

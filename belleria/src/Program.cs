@@ -771,7 +771,13 @@ internal partial class Module1
         {
             if (((System.Windows.UIElement)urc((djy *)((nint)uqt(_this) + 4))).Visibility == Visibility.Hidden)
             {
+                belleria.win.wpf.ExportReportDelegate exportDelegate = urh(uqt(_this)).mDelegate;
                 ((System.Windows.Window)urc((djy *)((nint)uqt(_this) + 4))).Close();
+                // A closed window cannot be shown again: a fresh dialog and its handler, with the same
+                // delegate, take its place.
+                SetExportReportDialogRoot((djy *)((nint)uqt(_this) + 4), new NorlaNix.ExportReportDialog());
+                SetExportReportHandlerRoot((djz *)uqt(_this), new belleria.win.exportReportDialog.ExportReportEventHandler(urc((djy *)((nint)uqt(_this) + 4))));
+                ura(_this, exportDelegate);
             }
             else if (((System.Windows.UIElement)urc((djy *)((nint)uqt(_this) + 4))).Visibility == Visibility.Visible)
             {

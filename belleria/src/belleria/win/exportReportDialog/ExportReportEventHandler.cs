@@ -13,7 +13,7 @@ namespace belleria.win.exportReportDialog {
         /// Handler for the report export dialog; mDelegate may be null until SetDelegate is called.
         /// </summary>
         ExportReportDialog mUI;
-        ExportReportDelegate mDelegate;
+        internal ExportReportDelegate mDelegate;
 
         // MARK: CTORS
 
